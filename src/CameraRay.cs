@@ -17,6 +17,7 @@ public class CameraRay : MonoBehaviour
 	
 	void Start () 
 	{
+		StartCoroutine(rayCast());
 	}
 	
 	/// <summary>
@@ -25,6 +26,12 @@ public class CameraRay : MonoBehaviour
 	/// </summary>
 	IEnumerator rayCast()
 	{
+		// The hero is made in GameManager.Start, so it is looked up one frame later.
+		yield return null;
+		hero = GameObject.Find("Hero_Archer(Clone)");
+		archerclass = hero.GetComponent<HeroArcher>();
+		gameclass = GameObject.FindGameObjectWithTag("GameManager").GetComponent<GameManager>();
+
 		while (true)
 		{
 			if(Input.GetMouseButtonDown(0))

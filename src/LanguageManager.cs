@@ -1405,8 +1405,6 @@ public class LanguageManager : MonoBehaviour {
 
 		workprint ();
         
-		// This assignment follows workprint and overwrites the state label it just set.
-		gameclass.treasureState.text = Adventure;
 		gameclass.MapNamePrint ();
 		AllLabelPrint ();
 

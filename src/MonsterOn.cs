@@ -761,6 +761,16 @@ public class MonsterOn : MonoBehaviour {
 	
 
 
+	/// <summary>
+	/// The explore/wait button (wired in the scene): flips workbool and shows Adventure or Wait on
+	/// the state label.
+	/// </summary>
+	public void workChange()
+	{
+		workbool = !workbool;
+		GameObject.Find("LanguageManager").GetComponent<LanguageManager>().workprint();
+	}
+
 		public void working()
 		{
 		
