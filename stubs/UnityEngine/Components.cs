@@ -189,16 +189,18 @@ namespace UnityEngine
 		{
 			AnimationState s = this[n];
 			if (s == null) return false;
-			foreach (AnimationState o in States) o.enabled = false;
+			// As in Unity, the others stop and a clip that is already playing is not rewound.
+			foreach (AnimationState o in States) if (o != s) o.enabled = false;
 			queue.Clear();
-			s.enabled = true; s.time = 0; s.fresh = true;
+			if (!s.enabled) { s.enabled = true; s.time = 0; s.fresh = true; }
 			return true;
 		}
 		public void Stop() { foreach (AnimationState o in States) o.enabled = false; queue.Clear(); }
 		public void CrossFade(string n, float fadeLength) { if (!IsPlaying(n)) Play(n); }
 		public AnimationState PlayQueued(string n, QueueMode mode)
 		{
-			if (mode == QueueMode.PlayNow || !isPlaying) Play(n);
+			// PlayNow starts the clip from its beginning at once, even while it plays.
+			if (mode == QueueMode.PlayNow || !isPlaying) { AnimationState s = this[n]; if (s != null) s.enabled = false; Play(n); }
 			else queue.Add(n);
 			return this[n];
 		}
