@@ -190,9 +190,11 @@ public static class Bootstrap
 
 		// --- top menu: currencies, fly-icon parents and the tagged targets they fly to
 		Transform top = Make("TopMenu", hud, 0, 320).transform;
-		gm.TopManuGoldIcon = Make("GoldIcons", top, -400, 0);
-		gm.TopManuGemIcon = Make("GemIcons", top, -150, 0);
-		gm.TopManuHalidomIcon = Make("HalidomIcons", top, 100, 0);
+		// The fly-icons' parents share the targets' frame: RewardIconMovement flies an icon to its
+		// target's localPosition.
+		gm.TopManuGoldIcon = Make("GoldIcons", top);
+		gm.TopManuGemIcon = Make("GemIcons", top);
+		gm.TopManuHalidomIcon = Make("HalidomIcons", top);
 		string[] targets = { "Gold", "Gem", "Halidom" };
 		float[] tx = { -400, -150, 100 };
 		for (int i = 0; i < 3; i++)
@@ -528,7 +530,7 @@ public static class Bootstrap
 		GameObject ver = Popup("VersionCheckedPopup", pop);
 		Label("Title", ver.transform, "", 0, 80, 30);
 		Label("Ment", ver.transform, "", 0, 30, 31);
-		Button("BtnStore", ver.transform, version, "StoreOn", 0, -80, "Store");
+		Button("BtnStoreUpdate", ver.transform, version, "StoreOn", 0, -80, "Store");
 		version.VersionCheckedPopup = ver;
 		version.BGtitle = title;
 

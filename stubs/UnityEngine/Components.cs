@@ -114,16 +114,11 @@ namespace UnityEngine
 		{
 			hit = new RaycastHit();
 			float best = float.MaxValue;
-			foreach (GameObject go in Engine.scene)
+			foreach (Collider col in Engine.colliders)
 			{
-				if (!go.activeInHierarchy) continue;
-				foreach (Component c in go.components)
-				{
-					Collider col = c as Collider;
-					if (col == null || !col.enabled) continue;
-					float t = col.Hit(ray);
-					if (t >= 0 && t < best) { best = t; hit.collider = col; hit.distance = t; hit.point = ray.origin + ray.direction * t; }
-				}
+				if (!col.enabled || !col.gameObject.activeInHierarchy) continue;
+				float t = col.Hit(ray);
+				if (t >= 0 && t < best) { best = t; hit.collider = col; hit.distance = t; hit.point = ray.origin + ray.direction * t; }
 			}
 			return hit.collider != null;
 		}

@@ -12,7 +12,10 @@ namespace UnityEngine
 	public static class Engine
 	{
 		internal static readonly List<GameObject> scene = new List<GameObject>();
-		internal static readonly List<Behaviour> behaviours = new List<Behaviour>();
+		// Only the components the loop visits: behaviours with a frame message, animations, colliders.
+		static readonly List<Behaviour> behaviours = new List<Behaviour>();
+		internal static readonly List<Collider> colliders = new List<Collider>();
+		static readonly string[] frameMessages = { "Start", "FixedUpdate", "Update", "LateUpdate", "OnGUI" };
 		internal static readonly List<Coroutine> routines = new List<Coroutine>();
 		internal static readonly List<InvokeCall> invokes = new List<InvokeCall>();
 		static readonly List<Object> toDestroy = new List<Object>();
@@ -37,7 +40,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			foreach (GameObject go in scene) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
-			scene.Clear(); behaviours.Clear(); routines.Clear(); invokes.Clear(); toDestroy.Clear();
+			scene.Clear(); behaviours.Clear(); colliders.Clear(); routines.Clear(); invokes.Clear(); toDestroy.Clear();
 			scenes.Clear(); touching.Clear(); pending = new List<Behaviour>();
 			assetDepth = buildDepth = 0; frameCount = 0; loadedLevel = 0;
 			Resources.Clear(); Time.Reset(); Input.Clear(); Debug.Close(); PlayerPrefs.Load();
@@ -50,8 +53,10 @@ namespace UnityEngine
 		internal static void ComponentAdded(Component c)
 		{
 			Behaviour b = c as Behaviour;
-			if (b == null || c.gameObject.asset) return;
-			behaviours.Add(b);
+			if (c.gameObject.asset) return;
+			if (c is Collider) colliders.Add((Collider)c);
+			if (b == null) return;
+			if (b is Animation || frameMessages.Any(m => Method(b.GetType(), m, 0) != null)) behaviours.Add(b);
 			if (buildDepth > 0) pending.Add(b);
 			else if (c.gameObject.activeInHierarchy) Wake(b);
 		}
@@ -323,6 +328,7 @@ namespace UnityEngine
 		static void Forget(Component c)
 		{
 			c.destroyed = true;
+			if (c is Collider) colliders.Remove((Collider)c);
 			Behaviour b = c as Behaviour;
 			if (b == null) return;
 			behaviours.Remove(b);
@@ -384,18 +390,14 @@ namespace UnityEngine
 		{
 			foreach (Behaviour b in behaviours.ToArray())
 			{
-				if (!b.started || !Live(b)) continue;
 				MethodInfo m = Method(b.GetType(), message, 0);
-				if (m != null) Invoke(b, m, null);
+				if (m != null && b.started && Live(b)) Invoke(b, m, null);
 			}
 		}
 
 		static void Triggers()
 		{
-			List<Collider> all = new List<Collider>();
-			foreach (GameObject go in scene)
-				foreach (Component c in go.components)
-					if (c is Collider && ((Collider)c).enabled && go.activeInHierarchy) all.Add((Collider)c);
+			List<Collider> all = colliders.Where(c => c.enabled && c.gameObject.activeInHierarchy).ToList();
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
 			foreach (Collider a in all.Where(c => c.isTrigger))
 				foreach (Collider b in all)
