@@ -147,11 +147,10 @@ public static class Prefabs
 		return a;
 	}
 
-	static Material Mat(string name, Color color)
+	static Material Mat(string name)
 	{
 		Material m = new Material();
 		m.name = name;
-		m.color = color;
 		return m;
 	}
 
@@ -177,7 +176,7 @@ public static class Prefabs
 		GameObject hero = Obj("Hero_Archer", null, HeroPosition);
 		Audio(hero, "ArrowShot");
 		Anim(hero, true, Clip("pc_battlestay", 1f, true), Clip("Attack", 0.5f), Clip("TakeDamage", 0.4f), Clip("pc_dead", 1.5f));
-		Body(hero, Mat("Hero_Archer", Color.white));
+		Body(hero, Mat("Hero_Archer"));
 		HeroArcher h = hero.AddComponent<HeroArcher>();
 		h.HitSound = Sound("HeroHit");
 		h.ShotSound = Sound("ArrowShot");
@@ -202,7 +201,7 @@ public static class Prefabs
 		SphereCollider c = arrow.AddComponent<SphereCollider>();
 		c.isTrigger = true;
 		c.radius = 0.25f;
-		Body(arrow, Mat("Arrow", Color.white));
+		Body(arrow, Mat("Arrow"));
 		arrow.AddComponent<ArrowMovement>().speed = 20f;
 		return arrow;
 	}
@@ -253,7 +252,7 @@ public static class Prefabs
 		{
 			GameObject go = Obj(name, null, Vector3.zero, false);
 			Audio(go, name);
-			Body(go, Mat(name, Color.white));
+			Body(go, Mat(name));
 			if (life > 0f) go.AddComponent<EffectLifeTime>().life = life;
 			if (name == "lv_up")
 			{
@@ -314,7 +313,7 @@ public static class Prefabs
 		Audio(go, k.id + "_TakeDamage");
 		Anim(go, true, Clip("Idle", 1f, true), Clip("Attack01", 1f), Clip("takedamage", 0.5f), Clip("Dead", 1f));
 
-		Material normal = Mat(k.id, Color.white), target = Mat(k.id + "_Target", new Color(1f, 0.5f, 0.5f));
+		Material normal = Mat(k.id), target = Mat(k.id + "_Target");
 		GameObject body = Body(go, normal);
 
 		MonsterAction m = go.AddComponent<MonsterAction>();
@@ -360,7 +359,7 @@ public static class Prefabs
 		Box(go);
 		Audio(go, "Thief_TakeDamage");
 		Anim(go, true, Clip("Idle", 1f, true), Clip("takedamage", 0.5f), Clip("Dead", 1f));
-		Body(go, Mat("TreasureHunter", Color.white));
+		Body(go, Mat("TreasureHunter"));
 		Monster_BonusGame b = go.AddComponent<Monster_BonusGame>();
 		b.Size = 1.2f;
 		b.attackspeed = 2f;
@@ -377,7 +376,7 @@ public static class Prefabs
 	{
 		GameObject go = Obj("Children_" + i, null, HeroPosition + new Vector3(2f, 0f, -1f + i), false);
 		Audio(go, "ChildrenThanks");
-		Body(go, Mat("Children_" + i, Color.white));
+		Body(go, Mat("Children_" + i));
 		go.AddComponent<ChildrenScript>().Size = 0.8f;
 		return go;
 	}

@@ -118,7 +118,7 @@ namespace UnityEngine
 			{
 				if (!col.enabled || !col.gameObject.activeInHierarchy) continue;
 				float t = col.Hit(ray);
-				if (t >= 0 && t < best) { best = t; hit.collider = col; hit.distance = t; hit.point = ray.origin + ray.direction * t; }
+				if (t >= 0 && t < best) { best = t; hit.collider = col; }
 			}
 			return hit.collider != null;
 		}
@@ -190,7 +190,6 @@ namespace UnityEngine
 			if (!s.enabled) { s.enabled = true; s.time = 0; s.fresh = true; }
 			return true;
 		}
-		public void Stop() { foreach (AnimationState o in States) o.enabled = false; queue.Clear(); }
 		public void CrossFade(string n, float fadeLength) { if (!IsPlaying(n)) Play(n); }
 		public AnimationState PlayQueued(string n, QueueMode mode)
 		{
@@ -233,31 +232,25 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public bool loop, mute;
+		public bool loop;
 		[NonSerialized] public int plays;
 		public void Play() { plays++; }
-		public void Stop() { }
-		public void PlayOneShot(AudioClip c) { plays++; }
 	}
 
-	public class Texture : Object { }
-	public class Texture2D : Texture { public Texture2D(int width, int height) { } }
+	public class Texture2D : Object { }
 
 	public class Material : Object
 	{
-		public Color color = Color.white;
-		public Texture mainTexture;
 		public Vector2 mainTextureOffset;
 		public Vector2 mainTextureScale = new Vector2(1, 1);
 		public Material() { }
-		public Material(Material source) { name = source.name; color = source.color; mainTexture = source.mainTexture; }
+		public Material(Material source) { name = source.name; }
 		public void SetTextureOffset(string property, Vector2 offset) { mainTextureOffset = offset; }
 		public void SetTextureScale(string property, Vector2 scale) { mainTextureScale = scale; }
 	}
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material sharedMaterial;
 		[NonSerialized] bool own;
 		// As in Unity, reading 'material' gives this renderer its own copy of the shared material.
@@ -266,7 +259,6 @@ namespace UnityEngine
 			get { if (!own && sharedMaterial != null) { sharedMaterial = new Material(sharedMaterial); own = true; } return sharedMaterial; }
 			set { sharedMaterial = value; own = true; }
 		}
-		public Material[] materials { get { return new[] { material }; } set { material = value.Length > 0 ? value[0] : null; } }
 	}
 	public class MeshRenderer : Renderer { }
 

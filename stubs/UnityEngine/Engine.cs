@@ -18,7 +18,6 @@ namespace UnityEngine
 		static readonly string[] frameMessages = { "Start", "FixedUpdate", "Update", "LateUpdate", "OnGUI" };
 		internal static readonly List<Coroutine> routines = new List<Coroutine>();
 		internal static readonly List<InvokeCall> invokes = new List<InvokeCall>();
-		static readonly List<Object> toDestroy = new List<Object>();
 		static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 		static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
@@ -40,7 +39,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			foreach (GameObject go in scene) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
-			scene.Clear(); behaviours.Clear(); colliders.Clear(); routines.Clear(); invokes.Clear(); toDestroy.Clear();
+			scene.Clear(); behaviours.Clear(); colliders.Clear(); routines.Clear(); invokes.Clear();
 			scenes.Clear(); touching.Clear(); pending = new List<Behaviour>();
 			assetDepth = buildDepth = 0; frameCount = 0; loadedLevel = 0;
 			Resources.Clear(); Time.Reset(); Input.Clear(); Debug.Close(); PlayerPrefs.Load();
@@ -296,20 +295,9 @@ namespace UnityEngine
 			return false;
 		}
 
-		internal static void Destroy(Object obj) { if (obj != null && !toDestroy.Contains(obj)) toDestroy.Add(obj); }
-
-		static void DestroyNow(Object obj)
+		// LoadLevel's destroy of a root that is not kept, with its children.
+		static void DestroyNow(GameObject go)
 		{
-			if (obj == null) return;
-			GameObject go = obj as GameObject;
-			if (go == null)
-			{
-				Component c = (Component)obj;
-				if (c is Behaviour && ((Behaviour)c).awoken && c.gameObject.activeInHierarchy && ((Behaviour)c).enabledFlag) Call((Behaviour)c, "OnDisable");
-				c.gameObject.components.Remove(c);
-				Forget(c);
-				return;
-			}
 			if (go.activeInHierarchy)
 				foreach (Behaviour b in ActiveBehaviours(go)) if (b.awoken && b.enabledFlag) Call(b, "OnDisable");
 			if (go.transform.parentT != null) go.transform.parentT.children.Remove(go.transform);
@@ -347,7 +335,7 @@ namespace UnityEngine
 		}
 
 		// ---- the loop ----
-		/// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, Invoke, animations, triggers, LateUpdate, OnGUI, destroys.</summary>
+		/// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, Invoke, animations, triggers, LateUpdate, OnGUI.</summary>
 		public static void Frame()
 		{
 			frameCount++;
@@ -370,8 +358,6 @@ namespace UnityEngine
 			Each("LateUpdate");
 			GUI.labels.Clear();
 			Each("OnGUI");
-			foreach (Object o in toDestroy.ToArray()) DestroyNow(o);
-			toDestroy.Clear();
 			Input.Clear();
 			PlayerPrefs.Flush();
 			Debug.Flush();

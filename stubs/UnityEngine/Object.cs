@@ -31,16 +31,6 @@ namespace UnityEngine
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
 		public static Object Instantiate(Object original) { return Engine.Instantiate(original); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object copy = Engine.Instantiate(original);
-			Transform t = copy is GameObject ? ((GameObject)copy).transform : ((Component)copy).transform;
-			t.position = position;
-			t.rotation = rotation;
-			return copy;
-		}
-		public static void Destroy(Object obj) { Engine.Destroy(obj); }
-		public static void Destroy(Object obj, float t) { Engine.Destroy(obj); }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target is GameObject ? (GameObject)target : ((Component)target).gameObject;
@@ -65,7 +55,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] comps)
 		{
 			this.name = name;
@@ -148,7 +137,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return go; } internal set { go = value; } }
 		public Transform transform { get { return go.transform; } }
 		public override string name { get { return go.name; } set { go.name = value; } }
-		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public T GetComponent<T>() where T : class { return go.GetComponent<T>(); }
 		public Component GetComponent(Type t) { return go.GetComponent(t); }
 		public bool CompareTag(string t) { return go.tag == t; }
@@ -156,8 +144,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return go.audio; } }
 		public Collider collider { get { return go.collider; } }
 		public Renderer renderer { get { return go.renderer; } }
-		public void SendMessage(string method) { go.SendMessage(method); }
-		public void SendMessage(string method, object value) { go.SendMessage(method, value); }
 	}
 
 	public class Behaviour : Component
@@ -185,9 +171,7 @@ namespace UnityEngine
 			return Engine.StartRoutine(this, (IEnumerator)m.Invoke(this, null), methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopRoutines(this, methodName); }
-		public void StopAllCoroutines() { Engine.StopRoutines(this, null); }
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
-		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
 	}
 
 	public sealed class Transform : Component, IEnumerable
@@ -204,7 +188,7 @@ namespace UnityEngine
 			set { SetParent(value); }
 		}
 		// Unity keeps the world position when re-parenting through 'parent'.
-		public void SetParent(Transform p)
+		void SetParent(Transform p)
 		{
 			Vector3 world = position;
 			List<Behaviour> before = Engine.ActiveBehaviours(gameObject);
@@ -214,11 +198,9 @@ namespace UnityEngine
 			position = world;
 			Engine.ActiveChanged(gameObject, before);
 		}
-		public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int i) { return children[i]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
-		public Transform Find(string n) { return children.FirstOrDefault(c => c.name == n); }
 
 		public Vector3 lossyScale
 		{
@@ -230,7 +212,6 @@ namespace UnityEngine
 			set { localRotation = value; }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		// Positions compose through the parents' scale and position; rotations are kept per object
 		// only (no scene here rotates a parent of a positioned child).
 		public Vector3 position
@@ -245,7 +226,6 @@ namespace UnityEngine
 		}
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public void LookAt(Vector3 worldPosition) { Vector3 d = worldPosition - position; if (d.magnitude > 0) rotation = Quaternion.LookRotation(d); }
-		public void LookAt(Transform target) { LookAt(target.position); }
 	}
 
 	public class Coroutine

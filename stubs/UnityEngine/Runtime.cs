@@ -19,7 +19,7 @@ namespace UnityEngine
 		internal static void Reset() { timeD = 0; timeScale = 1f; deltaTime = 0; }
 	}
 
-	public enum RuntimePlatform { WindowsEditor, Android, IPhonePlayer }
+	public enum RuntimePlatform { Android }
 
 	public static class Application
 	{
@@ -63,9 +63,7 @@ namespace UnityEngine
 			System.IO.File.WriteAllText(File, JsonSerializer.Serialize(values));
 			dirty = false;
 		}
-		public static void Save() { dirty = true; Flush(); }
 		static void Set(string key, string v) { values[key] = v; dirty = true; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void SetInt(string key, int value) { Set(key, value.ToString(CultureInfo.InvariantCulture)); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue)
@@ -105,7 +103,6 @@ namespace UnityEngine
 		static System.Random rng = new System.Random(0);
 		static int seedValue;
 		public static int seed { get { return seedValue; } set { seedValue = value; rng = new System.Random(value); } }
-		public static float value { get { return (float)rng.NextDouble(); } }
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
 		public static Vector3 insideUnitSphere
@@ -119,7 +116,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None, Escape, Return, Space }
+	public enum KeyCode { None, Escape }
 
 	public static class Input
 	{

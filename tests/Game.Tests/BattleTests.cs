@@ -43,7 +43,7 @@ public class BattleTests : GameTest
 		Assert.True(arrow.transform.position.x < -5);
 		Assert.Equal(1f, hp.value);
 		Assert.True(WaitFor(() => !arrow.activeSelf, 2));
-		Assert.True(Vector3.Distance(arrow.transform.position, target.transform.position) < 1.5f);
+		Assert.True((arrow.transform.position - target.transform.position).magnitude < 1.5f);
 		Assert.True(hp.value < 1f);
 		Assert.Contains("DamageLabel(Clone): " + Game.MaxAttackpower + "\n", Screen("Panel"));
 
