@@ -18,19 +18,14 @@ public static class Bootstrap
 	// ---------------------------------------------------------------- helpers
 	static GameObject Make(string name, Transform parent, float x = 0, float y = 0, bool active = true)
 	{
-		GameObject go = new GameObject(name);
-		if (parent != null) go.transform.parent = parent;
-		go.transform.localPosition = new Vector3(x, y, 0);
-		go.transform.localScale = Vector3.one;
-		if (!active) go.SetActive(false);
-		return go;
+		return Prefabs.Obj(name, parent, new Vector3(x, y, 0), active);
 	}
 
 	static T Add<T>(GameObject go) where T : Component { return go.AddComponent<T>(); }
 
-	static AudioClip Clip(string name) { AudioClip c = new AudioClip(); c.name = name; return c; }
+	internal static AudioClip Clip(string name) { AudioClip c = new AudioClip(); c.name = name; return c; }
 
-	static AudioSource Audio(GameObject go, string clip = null)
+	internal static AudioSource Audio(GameObject go, string clip = null)
 	{
 		AudioSource a = Add<AudioSource>(go);
 		a.clip = Clip(clip ?? go.name);

@@ -108,22 +108,13 @@ public static class Prefabs
 	}
 
 	// ------------------------------------------------------------------ helpers
-	static GameObject Obj(string name, Transform parent, Vector3 localPosition, bool active = true)
+	internal static GameObject Obj(string name, Transform parent, Vector3 localPosition, bool active = true)
 	{
 		GameObject go = new GameObject(name);
 		if (parent != null) go.transform.parent = parent;
 		go.transform.localPosition = localPosition;
 		if (!active) go.SetActive(false);
 		return go;
-	}
-
-	static AudioClip Sound(string name) { AudioClip c = new AudioClip(); c.name = name; return c; }
-
-	static AudioSource Audio(GameObject go, string clip)
-	{
-		AudioSource a = go.AddComponent<AudioSource>();
-		a.clip = Sound(clip);
-		return a;
 	}
 
 	static AnimationClip Clip(string name, float length, bool loop = false, string evt = null, float evtTime = 0f)
@@ -174,14 +165,14 @@ public static class Prefabs
 	static GameObject Hero()
 	{
 		GameObject hero = Obj("Hero_Archer", null, HeroPosition);
-		Audio(hero, "ArrowShot");
+		Bootstrap.Audio(hero, "ArrowShot");
 		Anim(hero, true, Clip("pc_battlestay", 1f, true), Clip("Attack", 0.5f), Clip("TakeDamage", 0.4f), Clip("pc_dead", 1.5f));
 		Body(hero, Mat("Hero_Archer"));
 		HeroArcher h = hero.AddComponent<HeroArcher>();
-		h.HitSound = Sound("HeroHit");
-		h.ShotSound = Sound("ArrowShot");
-		h.dieSound = Sound("HeroDie");
-		h.reLiveSound = Sound("HeroRelive");
+		h.HitSound = Bootstrap.Clip("HeroHit");
+		h.ShotSound = Bootstrap.Clip("ArrowShot");
+		h.dieSound = Bootstrap.Clip("HeroDie");
+		h.reLiveSound = Bootstrap.Clip("HeroRelive");
 
 		// The bow: HeroArcher and ArrowMovement find it by name, and Arrowon.OnEnable finds the
 		// hero clone, so it is part of the hero (it wakes with the clone, after the hero exists).
@@ -226,7 +217,7 @@ public static class Prefabs
 	{
 		GameObject go = Obj(name, null, Vector3.zero, false);
 		go.AddComponent<UISprite>().spriteName = "Icon_" + target;
-		Audio(go, target + "Drop");
+		Bootstrap.Audio(go, target + "Drop");
 		RewardIconMovement r = go.AddComponent<RewardIconMovement>();
 		r.endPosName = target;
 		r.StartPos = new Vector2(0f, -320f);
@@ -251,7 +242,7 @@ public static class Prefabs
 		Resources.Register("Effects/" + name, () =>
 		{
 			GameObject go = Obj(name, null, Vector3.zero, false);
-			Audio(go, name);
+			Bootstrap.Audio(go, name);
 			Body(go, Mat(name));
 			if (life > 0f) go.AddComponent<EffectLifeTime>().life = life;
 			if (name == "lv_up")
@@ -310,7 +301,7 @@ public static class Prefabs
 		GameObject go = Obj(k.id + "_" + setIndex + "_" + slot, set.transform, Slots[slot]);
 		go.tag = "Monster";
 		Box(go);
-		Audio(go, k.id + "_TakeDamage");
+		Bootstrap.Audio(go, k.id + "_TakeDamage");
 		Anim(go, true, Clip("Idle", 1f, true), Clip("Attack01", 1f), Clip("takedamage", 0.5f), Clip("Dead", 1f));
 
 		Material normal = Mat(k.id), target = Mat(k.id + "_Target");
@@ -335,14 +326,14 @@ public static class Prefabs
 		m.additemProb = boss ? 100 : 10;
 		m.body = body;
 		m.bodyMaterials = new[] { normal, target };
-		m.DeadSound = Sound(k.id + "_Dead");
-		m.TakeDamageSound = Sound(k.id + "_TakeDamage");
-		m.GoldGetSound = Sound("GoldGet");
+		m.DeadSound = Bootstrap.Clip(k.id + "_Dead");
+		m.TakeDamageSound = Bootstrap.Clip(k.id + "_TakeDamage");
+		m.GoldGetSound = Bootstrap.Clip("GoldGet");
 
 		// The attack: MonsterAction plays "<kind>_AttackOn" here when its timer runs out (every
 		// frame until the hit lands), and the clip's event at time 0 calls AttackStart at once.
 		GameObject atk = Obj("AttackAni", go.transform, Vector3.zero);
-		Audio(atk, k.id + "_Attack");
+		Bootstrap.Audio(atk, k.id + "_Attack");
 		Anim(atk, false, Clip(k.id + "_AttackOn", 0.5f, false, "AttackStart", 0f));
 		Monster_AttackOn on = atk.AddComponent<Monster_AttackOn>();
 		on.MonObj = go;
@@ -357,16 +348,16 @@ public static class Prefabs
 	{
 		GameObject go = Obj("TreasureHunter_10_0", set.transform, new Vector3(2.5f, 0f, 0f));
 		Box(go);
-		Audio(go, "Thief_TakeDamage");
+		Bootstrap.Audio(go, "Thief_TakeDamage");
 		Anim(go, true, Clip("Idle", 1f, true), Clip("takedamage", 0.5f), Clip("Dead", 1f));
 		Body(go, Mat("TreasureHunter"));
 		Monster_BonusGame b = go.AddComponent<Monster_BonusGame>();
 		b.Size = 1.2f;
 		b.attackspeed = 2f;
 		b.monstarhpbarposition = 0.36f;
-		b.DeadSound = Sound("Thief_Dead");
-		b.TakeDamageSound = Sound("Thief_TakeDamage");
-		b.GoldGetSound = Sound("GoldGet");
+		b.DeadSound = Bootstrap.Clip("Thief_Dead");
+		b.TakeDamageSound = Bootstrap.Clip("Thief_TakeDamage");
+		b.GoldGetSound = Bootstrap.Clip("GoldGet");
 		go.AddComponent<BtnBonusGame>().monsterBonusgameclass = b;
 		return go;
 	}
@@ -375,7 +366,7 @@ public static class Prefabs
 	static GameObject Child(int i)
 	{
 		GameObject go = Obj("Children_" + i, null, HeroPosition + new Vector3(2f, 0f, -1f + i), false);
-		Audio(go, "ChildrenThanks");
+		Bootstrap.Audio(go, "ChildrenThanks");
 		Body(go, Mat("Children_" + i));
 		go.AddComponent<ChildrenScript>().Size = 0.8f;
 		return go;
