@@ -5,8 +5,7 @@ namespace GooglePlayGames
 	public class PlayGamesPlatform
 	{
 		public static readonly PlayGamesPlatform Instance = new PlayGamesPlatform();
-		public static bool activated;
-		public static void Activate() { activated = true; }
+		public static void Activate() { }
 		public void SignOut() { }
 	}
 }
