@@ -125,49 +125,36 @@ public class RoundTests : GameTest
 		Assert.DoesNotContain("Exception", Log);
 	}
 
-	[Fact]
-	public void OfflineGoldPopupAfterAnHourAway_AtLevel10_PaysTheGold()
+	/// <summary>Saves at this hero level, then starts again as if the player had been away that long.</summary>
+	void ComeBackAfter(double seconds, float heroLevel)
 	{
-		Wait(2);
-		Game.HeroArcherLevel = 10;
+		Game.HeroArcherLevel = heroLevel;
 		Game.monsterLevel = 10;
 		Click("BtnSave");
-		Away(3600);
+		Away(seconds);
 		Restart();
 		Wait(0.1f);
+	}
+
+	[Fact]
+	public void OfflineGoldPopupAfterAnHourAwayAtLevel10PaysTheGold_NotUnder10MinutesOrBelowLevel10_CappedAt12Hours()
+	{
+		Wait(2);
+		ComeBackAfter(3600, 10);
 		Assert.Contains("BonusGold/Korean: 오프라인 보상 골드를 받으세요!", Screen("BonusGold"));
 		Click("BonusGold");
 		Wait(2);
 		Assert.Equal(60, Game.HaveGold);
 		Assert.Equal("", Screen("BonusGold"));
-		Assert.DoesNotContain("Exception", Log);
-	}
 
-	[Fact]
-	public void OfflineGold_NotUnder10MinutesOrBelowLevel10_CappedAt12Hours()
-	{
-		Wait(2);
-		Game.HeroArcherLevel = 10;
-		Game.monsterLevel = 10;
-		Click("BtnSave");
-		Away(540);
-		Restart();
-		Wait(0.1f);
+		ComeBackAfter(540, 10);
 		Assert.False(Game.bonusgoldobj.activeSelf);
-
-		Click("BtnSave");
-		Away(13 * 3600);
-		Restart();
-		Wait(0.1f);
+		ComeBackAfter(13 * 3600, 10);
 		Assert.True(Game.bonusgoldobj.activeSelf);
 		Assert.Equal(720f, Game.bounsgoldclass.Bounsgold);
-
-		Game.HeroArcherLevel = 9;
-		Click("BtnSave");
-		Away(3600);
-		Restart();
-		Wait(0.1f);
+		ComeBackAfter(3600, 9);
 		Assert.False(Game.bonusgoldobj.activeSelf);
+		Assert.DoesNotContain("Exception", Log);
 	}
 
 	[Fact]
