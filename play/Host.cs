@@ -35,8 +35,7 @@ public static class Host
 				go.SendMessage("OnPress", true);
 				Engine.Run(w[0] == "press" ? Number(w[2]) : 1f / 30f);
 				go.SendMessage("OnPress", false);
-				if (w[0] == "click") go.SendMessage("OnClick");
-				Engine.Frame();
+				if (w[0] == "click") { go.SendMessage("OnClick"); Engine.Frame(); }
 				return "";
 			case "tap":
 				Input.Feed(true, new Vector3(Number(w[1]), Number(w[2]), 0));

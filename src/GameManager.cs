@@ -1669,7 +1669,11 @@ public class GameManager : MonoBehaviour {
             skillslots[5].SetActive(true);
             skillslots[6].SetActive(true);
             skillslots[7].SetActive(true);
-        
+
+            for(int i = 0; i < 7; i++)
+            {
+                nextSkillinfo[i].SetActive(false);
+            }
         }
     }
 

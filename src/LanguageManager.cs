@@ -764,7 +764,7 @@ public class LanguageManager : MonoBehaviour {
 		//스킬 숙련 
 		thunderboltLimitlevel= "벼락\n습득레벨\n3"; //번개 스킬 숙련 습득 레벨
 		cureLimitlevel= "치유\n습득레벨\n5"; //치유 스킬 숙련 습득 레벨
-		chargeLimitlevel= "돌격\n습득레벨\n5"; //돌격 스킬 숙련 습득 레벨
+		chargeLimitlevel= "돌격\n습득레벨\n15"; //돌격 스킬 숙련 습득 레벨
 		FingerpowerLimitlevel= "손가락강화\n습득레벨\n25"; //손가락강화 스킬 숙련 습득 레벨
 		ConcentrationLimitlevel= "정신집중\n습득레벨\n40"; //정신집중 스킬 숙련 습득 레벨
 		HealingFactorLimitlevel= "힐링펙터\n습득레벨\n60"; //힐링펙터 스킬 숙련 습득 레벨
@@ -1036,7 +1036,7 @@ public class LanguageManager : MonoBehaviour {
         //스킬 숙련 
         thunderboltLimitlevel= "벼락\n습득레벨\n3"; //번개 스킬 숙련 습득 레벨
         cureLimitlevel= "치유\n습득레벨\n5"; //치유 스킬 숙련 습득 레벨
-        chargeLimitlevel= "돌격\n습득레벨\n5"; //돌격 스킬 숙련 습득 레벨
+        chargeLimitlevel= "돌격\n습득레벨\n15"; //돌격 스킬 숙련 습득 레벨
         FingerpowerLimitlevel= "손가락강화\n습득레벨\n25"; //손가락강화 스킬 숙련 습득 레벨
         ConcentrationLimitlevel= "정신집중\n습득레벨\n40"; //정신집중 스킬 숙련 습득 레벨
         HealingFactorLimitlevel= "힐링펙터\n습득레벨\n60"; //힐링펙터 스킬 숙련 습득 레벨

@@ -312,7 +312,7 @@ public class SlotScripts : MonoBehaviour {
 						Addlabelstate[i].text = "+("+ (Mathf.Floor(((float)num * 0.01f * (BItems[0].itemadditionpower * 0.0559f * 0.01f * (BItems[0].itemPhase-1)))*100)*0.01f).ToString("#.##")+")%";
 					}
 				}
-				else if(name == "보라물약공격속도" || name == "PurplePotionAttackSpeed")
+				else if(name == "보라물약공격속도" || name == "P.Potion Attack Speed")
 				{
 					labelstate[i].text = "+" + num.ToString ();
 

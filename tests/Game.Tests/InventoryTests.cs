@@ -121,16 +121,20 @@ public class InventoryTests : GameTest
 		Assert.Equal(30f, speed.attackspeed);
 		Assert.Contains("[Icon_CouragePotion]", Screen("BuffGrid"));
 
-		// A long press (as "press MP_Potion S" holds it) shows the tooltip while held.
-		GameObject mp = GameObject.Find("MP_Potion");
-		mp.SendMessage("OnPress", true);
-		Wait(0.6f);
+		// A long press shows the tooltip while held; the screen right after "press" still shows it.
+		Host.Run("press MP_Potion 0.6");
 		string tip = Screen("PotionToolTip");
-		mp.SendMessage("OnPress", false);
 		Assert.Contains("+150\n", tip);
 		Assert.Contains("120s\n", tip);
 		Wait(0.1f);
 		Assert.Equal("", Screen("PotionToolTip"));
+
+		// A +2 purple potion (S) item shows its attack-speed bonus (scaled by 0.9) in English too.
+		for (int i = 0; i < 3; i++) Inventory.itemGet(26);
+		Click("BtnOption");
+		Click("BtnLanguageEnglish");
+		Click("BtnItem");
+		Assert.Contains("State0/Add: +(.36)\n", Screen("ItemSlots/0"));
 		Assert.DoesNotContain("Exception", Log);
 	}
 
@@ -234,5 +238,13 @@ public class InventoryTests : GameTest
 		Assert.NotEqual("", Screen("Skill_Thunderbolt"));
 		Assert.DoesNotContain("NextSkill0", Screen("HUD"));
 		Assert.Contains("NextSkill1: ", Screen("HUD"));
+
+		// Charge unlocks at 15; from 100 every skill is there and no hint is left.
+		Game.HeroArcherLevel = 5;
+		Wait(0.1f);
+		Assert.Contains(": 돌격\\n습득레벨\\n15\n", Screen("NextSkillInfo"));
+		Game.HeroArcherLevel = 100;
+		Wait(0.1f);
+		Assert.Equal("", Screen("NextSkillInfo"));
 	}
 }
