@@ -1764,6 +1764,7 @@ public class GameManager : MonoBehaviour {
             
             if(Application.platform == RuntimePlatform.Android)
             {
+                ShowGameExitPopUp = GameExitPopUp.activeSelf;
                 if (Input.GetKeyDown(KeyCode.Escape) && ShowGameExitPopUp == false)
                 {           
                     ShowGameExitPopUp = true;
@@ -1796,12 +1797,12 @@ public class GameManager : MonoBehaviour {
             }
 
             // The rebirth button shows from level 140. The preview adds the monster-level term
-            // only above level 160.
+            // above level 120, as RebrithStart's payout does.
             if(HeroArcherLevel >= 140)
             {
                 BtnRebirth.SetActive(true);
 
-                if(HeroArcherLevel > 160)
+                if(HeroArcherLevel > 120)
                 {
                 // Level 170 at monsterLevel 50 gives floor(17) + round(150 * 50 * 0.002) = 17 +
                 // 15, plus children found and twice the rounds cleared.

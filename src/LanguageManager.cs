@@ -1305,6 +1305,7 @@ public class LanguageManager : MonoBehaviour {
         MaxDamage = "Max Damage"; //최대공격력 
         GoldBox = "GoldBox"; //골드 상자 
         GoldBoxDesc = "There is gold in a gold box overflows"; //영구적 효과로 바뀐 설명
+        Goldacquiredpersecond = "Gold acquired per second"; //매초골드획득 
         WisdomHood = "Wisdom Hood"; //지혜의 두건 
         WisdomHoodDesc = "Hood clear that the head wear"; //영구적 효과로 바뀐 설명
         Manarecovery = "Mana recovery"; //마나회복력 

@@ -123,6 +123,8 @@ public class MenuTests : GameTest
 		Host.Run("key back");
 		Click("BtnExitCancel");
 		Assert.Equal("", Screen("GameExitPopUp"));
+		Host.Run("key back");
+		Assert.Contains("GameExitPopUp/BtnExit", Screen("GameExitPopUp"));
 		Assert.False(Application.quitRequested);
 		Assert.DoesNotContain("Exception", Log);
 	}

@@ -55,6 +55,10 @@ public class RewardTests : GameTest
 		Game.HeroArcherCurrentHP = 20;
 		Click("HP_Potion");
 		Assert.Contains("HPHeallingLabel(Clone): +172\n", Screen("Panel"));
+
+		Click("BtnOption");
+		Click("BtnLanguageEnglish");
+		Assert.Contains("State: Gold acquired per second +1\n", Screen("TreasureSlot_14"));
 		Assert.DoesNotContain("Exception", Log);
 	}
 

@@ -178,16 +178,18 @@ public class RoundTests : GameTest
 		Game.FindChildrenCnt = 2;
 		Game.ClearNum = 1;
 		Game.sceneNumber = 4;
+		Game.monsterLevel = 10;
 		Game.skillslotsscripts[0].skills[0].skillLevel = 50;
 		Wait(0.1f);
 		Click("Btn_Rebirth");
-		Assert.Contains("Rebirth_PopUp/RewardRebirth: 18", Screen("Rebirth_PopUp"));
+		// The preview is the payout: 14 for the level, 2 for monster level 10, 2 rescued, 2 explored.
+		Assert.Contains("Rebirth_PopUp/RewardRebirth: 20\n", Screen("Rebirth_PopUp"));
 
 		Click("BtnRebirthOk");
 		Wait(7);
 		Assert.Equal(1, Game.HeroArcherLevel);
 		Assert.Equal(0, Game.HaveGold);
-		Assert.Equal(18, Game.HaveHalidom);
+		Assert.Equal(20, Game.HaveHalidom);
 		Assert.Equal(1, Game.skillslotsscripts[0].skills[0].skillLevel);
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Contains("Maplabel: 초원 1-1", Screen("HUD"));
