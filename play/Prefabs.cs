@@ -57,8 +57,8 @@ public static class Prefabs
 	static readonly int[] BossHitcount = { 3, 2, 3, 1 };
 
 	const float MiniBossPower = 2f, MiniBossSize = 1.6f;
-	// Monsters in the normal sets 0..3; the mini-boss sets 4..8 lead with (set - 4) % 3 normal
-	// companions and end with the mini boss; 9 is the boss alone, 10 the thief alone.
+	// Monsters in the normal sets 0..3; the mini-boss sets 4..8 are the mini boss alone (the code
+	// ends a mini-boss fight at any death in the wave); 9 is the boss alone, 10 the thief alone.
 	static readonly int[] NormalCount = { 2, 3, 4, 3 };
 
 	// ------------------------------------------------------------------ registration
@@ -274,12 +274,10 @@ public static class Prefabs
 		}
 		else if (set < 9)
 		{
-			n = (set - 4) % 3 + 1;
-			for (int i = 0; i < n - 1; i++)
-				targeting.MonsterNumber[i] = Monster(root, set, i, NormalKind(scene, i), MonsterAction.monType.Normal);
+			n = 1;
 			Kind k = Kinds[(scene + 1) % Kinds.Length];
 			Kind chief = new Kind(k.id + "Chief", "대장 " + k.ko, k.en + " Chief", MiniBossPower, MiniBossSize);
-			targeting.MonsterNumber[n - 1] = Monster(root, set, n - 1, chief, MonsterAction.monType.MiniBoss, BossHitcount[(scene - 1) / 4]);
+			targeting.MonsterNumber[0] = Monster(root, set, 0, chief, MonsterAction.monType.MiniBoss, BossHitcount[(scene - 1) / 4]);
 		}
 		else if (set == 9)
 		{

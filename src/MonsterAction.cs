@@ -452,8 +452,6 @@ public class MonsterAction : MonoBehaviour {
 	}
 	void monsterdie() {
 		
-		StartCoroutine(aDead());//몬스터의 죽는 애니메이션
-		
 		float goldDrop;
 		if(montype == monType.Boss){
 			// Bosses pay ten times and mini bosses three times the rolled gold.
@@ -543,6 +541,8 @@ public class MonsterAction : MonoBehaviour {
 
 			}
 		}
+
+		StartCoroutine(aDead());//몬스터의 죽는 애니메이션
 
 	}
 	/// <summary>

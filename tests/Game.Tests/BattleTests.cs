@@ -103,6 +103,9 @@ public class BattleTests : GameTest
 		Assert.Equal(2f, Game.monsterLevel);
 		Assert.Contains("Maplabel: 초원 2-1\n", Screen("HUD"));
 		Assert.Contains("WaveLabel: 1/20\n", Screen("HUD"));
+		// With no child rescued, the first-round boss of map 16 still gives its fixed item.
+		Assert.Equal(0, Game.FindChildrenCnt);
+		Assert.Equal(103, FirstItem.itemID);
 		Assert.Contains(Social.reports, r => r.kind == "score" && r.id == Game.GPGsMag.leaderboard_1);
 		Assert.Contains(Social.reports, r => r.kind == "progress" && r.id == Game.GPGsMag.achievement_14);
 		Assert.DoesNotContain("Exception", Log);
@@ -191,6 +194,12 @@ public class BattleTests : GameTest
 		Click("TapAttackArea");
 		Assert.True(bossHp.value < before);
 		Assert.Contains("DamageLabel(Clone): " + Game.MaxTapdamage + "\n", Screen("Panel"));
+
+		// Some seconds into the fight the mini boss still stands and taps still land.
+		Wait(6);
+		before = bossHp.value;
+		Click("TapAttackArea");
+		Assert.True(bossHp.value < before);
 		Assert.DoesNotContain("Exception", Log);
 	}
 
