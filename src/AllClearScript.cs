@@ -19,6 +19,7 @@ public class AllClearScript : MonoBehaviour
 
 	void OnEnable()
 	{
+		lifetime = 0;
 		FindChildrenValue.text = gameclass.FindChildrenCnt.ToString ();
 
 		// Children found plus five per clear: 3 children and 2 clears give 13.
@@ -34,8 +35,8 @@ public class AllClearScript : MonoBehaviour
 
 	void Update()
 	{
-		// The parent panel turns off once this object has been active for more than 3 seconds in
-		// total.
+		// The parent panel turns off once this object has been active for more than 3 seconds since
+		// it was last enabled.
 		lifetime += Time.deltaTime;
 		if (lifetime > 3f) {
 			parent.SetActive (false);			

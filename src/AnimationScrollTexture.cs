@@ -25,6 +25,16 @@ public class AnimationScrollTexture : MonoBehaviour
         }
     }
 
+    void OnDestroy()
+    {
+        // The instance that renderer.material made in OnEnable is released with the object.
+        Renderer r = GetComponent<Renderer>();
+        if( null != r && null != r.material)
+        {
+            Destroy (r.material);
+        }
+    }
+
     public void SetSelfUpdate(bool isSelf)
     {
         _selfUpdate = isSelf;

@@ -34,6 +34,7 @@ public class AnimationSpriteSheet : MonoBehaviour
     {
         if( null != _material )
         {
+            Destroy (_material);
             _material = null;
         }
     }

@@ -10,14 +10,17 @@ public class ClippingArea : MonoBehaviour
 	{
 		if(num == 1)
 			Debug.Log(gameObject.transform.position.y);
-		// Shown only while world y lies strictly between min and max, which default to ±0.8.
+		// The children are shown only while world y lies strictly between min and max, which default
+		// to ±0.8. This object stays active, so Update goes on and can show them again.
 		if(gameObject.transform.position.y > min && gameObject.transform.position.y < max)
 		{
-			gameObject.SetActive(true);
+			for(int i = 0; i < transform.childCount; i++)
+				transform.GetChild(i).gameObject.SetActive(true);
 		}
 		else
 		{
-			gameObject.SetActive(false);
+			for(int i = 0; i < transform.childCount; i++)
+				transform.GetChild(i).gameObject.SetActive(false);
 		}
 	}
 }

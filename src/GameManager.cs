@@ -275,7 +275,7 @@ public class GameManager : MonoBehaviour {
     public float HeroArcherAttackPower = 2;
 
     [NonSerialized]
-    public int itemDropprov = 10;
+    public int itemDropprov = 40;
     [NonSerialized]
     public int GemDropprov = 100;
     [NonSerialized]
@@ -2036,8 +2036,8 @@ public class GameManager : MonoBehaviour {
     {
         for(int i = 0; i < cnt; i++)
         {
-            AddGemReward[gemcnt].SetActive(true);
-            AddGemReward[gemcnt].GetComponent<RewardIconMovement>().reward = 1;
+            AddGemReward[i].SetActive(true);
+            AddGemReward[i].GetComponent<RewardIconMovement>().reward = 1;
                
             yield return new WaitForSeconds(0.001f);
 
@@ -2490,8 +2490,8 @@ public class GameManager : MonoBehaviour {
 
 
     /// <summary>
-    /// Every numeric field is read with int.Parse, so the saved text must be a whole number. Fields
-    /// stored as floats must hold integral values when saved.
+    /// Float fields are read with float.Parse, so fractional or exponent-form values load back; the
+    /// int fields and the floored PlayTime and cooldown are read with int.Parse.
     /// </summary>
     void DataLoad()
     {
@@ -2506,13 +2506,13 @@ public class GameManager : MonoBehaviour {
         {
 //Level 데이터 로딩
             
-            HeroArcherLevel  = int.Parse(element.GetAttribute("HeroArcherLevel"));
-            HeroArcherCurrentHP = int.Parse(element.GetAttribute("HeroArcherCurrentHP"));
-            HeroArcherCurrentMP = int.Parse(element.GetAttribute("HeroArcherCurrentMP"));
-            HeroArcherFatalProbability = int.Parse(element.GetAttribute("HeroArcherFatalProbability"));
-            HeroArcherAttackSpeed = int.Parse(element.GetAttribute("HeroArcherAttackSpeed"));
+            HeroArcherLevel  = float.Parse(element.GetAttribute("HeroArcherLevel"));
+            HeroArcherCurrentHP = float.Parse(element.GetAttribute("HeroArcherCurrentHP"));
+            HeroArcherCurrentMP = float.Parse(element.GetAttribute("HeroArcherCurrentMP"));
+            HeroArcherFatalProbability = float.Parse(element.GetAttribute("HeroArcherFatalProbability"));
+            HeroArcherAttackSpeed = float.Parse(element.GetAttribute("HeroArcherAttackSpeed"));
 
-            monsterLevel = int.Parse(element.GetAttribute("MonsterLevel"));            
+            monsterLevel = float.Parse(element.GetAttribute("MonsterLevel"));            
             monsterCount = int.Parse(element.GetAttribute("MonsterCount"));
             ClearNum = int.Parse(element.GetAttribute("ClearNum"));
             // PlayTime is saved with Mathf.Floor so it parses back as an int.
@@ -2522,12 +2522,12 @@ public class GameManager : MonoBehaviour {
             sceneNumber = int.Parse(element.GetAttribute("sceneNumber"));
             
             AddGold = int.Parse(element.GetAttribute("AddGold"));            
-            AddMonpower = int.Parse(element.GetAttribute("AddMonpower"));
-            AddMonsterHp = int.Parse(element.GetAttribute("AddMonsterHp"));
-            AddMiniBossMonsterHp = int.Parse(element.GetAttribute("AddMiniBossMonsterHp"));
-            AddBossMonsterHp = int.Parse(element.GetAttribute("AddBossMonsterHp"));
-            AddAttackPower = int.Parse(element.GetAttribute("AddAttackPower"));
-            AddHp = int.Parse(element.GetAttribute("AddHp"));
+            AddMonpower = float.Parse(element.GetAttribute("AddMonpower"));
+            AddMonsterHp = float.Parse(element.GetAttribute("AddMonsterHp"));
+            AddMiniBossMonsterHp = float.Parse(element.GetAttribute("AddMiniBossMonsterHp"));
+            AddBossMonsterHp = float.Parse(element.GetAttribute("AddBossMonsterHp"));
+            AddAttackPower = float.Parse(element.GetAttribute("AddAttackPower"));
+            AddHp = float.Parse(element.GetAttribute("AddHp"));
             // The cooldown is floored on save for the same reason. Start then subtracts the time
             // away from it.
             treasureDayGetCoolTime = int.Parse(element.GetAttribute("treasureDayGetCoolTime"));

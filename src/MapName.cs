@@ -7,8 +7,10 @@ using System.Collections;
 public class MapName : MonoBehaviour {
 	
 	void OnEnable () {
-		// The object named Clear skips the fade in and is only faded out and disabled.
+		// The object named Clear skips the fade in: it shows at full alpha at once, then is faded out
+		// and disabled.
 		if (gameObject.name == "Clear") {
+			TweenAlpha.Begin (gameObject, 0, 1);
 			StartCoroutine (lifeEnd ());
 		} else {
 			TweenAlpha.Begin (gameObject, 0, 0);

@@ -505,7 +505,7 @@ public class MonsterAction : MonoBehaviour {
 				inventory.itemGet (21);
 			}else if (gameclass.ClearNum == 17 && gameclass.sceneNumber == 16) {//무기50 23번 보우건
 				inventory.itemGet (23);
-			}else if (gameclass.ClearNum == 17 && gameclass.sceneNumber == 16) {//무기70 장비 
+			}else if (gameclass.ClearNum == 20 && gameclass.sceneNumber == 16) {//무기70 장비 
 				inventory.itemGet (24);
 			}else if (gameclass.ClearNum == 25 && gameclass.sceneNumber == 16) {//무기90 34번 국화검
 				inventory.itemGet (34);

@@ -251,13 +251,14 @@ public class Monster_BonusGame : MonoBehaviour {
 		}
 		animation.CrossFade("Idle", 10f);
 
-		// The gauge drains from 1 to 0 over Maxlifetime (8 s). At 0 the monster flees.
+		// The gauge drains from 1 to 0 over Maxlifetime (8 s). At 0 the monster flees, unless it
+		// is already dying.
 		lifetime -= Time.deltaTime;
 		float Lifetime = lifetime/Maxlifetime;
 
 		LifeTimeGage.value = Lifetime;
 
-		if(lifetime <= 0)
+		if(lifetime <= 0 && alive)
 		{
 			MonsterRun();
 		}

@@ -106,8 +106,8 @@ public class PotionSlot : MonoBehaviour {
 			TimeSpan checktime	= DateTime.Now - System.DateTime.Parse(loadlasttime);
 			
 			// The cooldown resumes only if less time has passed than was left. Example: 120 s
-			// saved and 45 s elapsed leaves 75 s. Otherwise CoolTime keeps its loaded value, but
-			// CoolTimeBool stays false, so the slot is ready.
+			// saved and 45 s elapsed leaves 75 s. Otherwise CoolTime is cleared and CoolTimeBool
+			// stays false, so the slot is ready and the next save does not bring it back.
 			if(checktime.TotalSeconds < CoolTime) {
 				// itemCoolTime is the full cooldown and is the divisor for the gauge fraction in
 				// Update.
@@ -115,10 +115,12 @@ public class PotionSlot : MonoBehaviour {
 				float fram = (float)checktime.TotalSeconds;
 				CoolTime = CoolTime - fram;/// 체인지 값
 				CoolTimeBool = true;
+			} else {
+				CoolTime = 0;
 			}
 		}	
-		// Delayed so the hero clone exists before Find runs. heroLabelPosition uses Hero, so a
-		// heal label shown in the first 3 seconds has no hero to follow yet.
+		// Delayed so the hero clone exists before Find runs. A heal label shown in the first 3
+		// seconds makes heroLabelPosition look the hero up itself.
 		Invoke("heroFind", 3);
 	}
 	
@@ -167,15 +169,15 @@ public class PotionSlot : MonoBehaviour {
 			}		
 		 }
 		/// 빨강 색 포션  양 증가량 
+		curehp = 0;
 	  	for(int i = 0; i < 16; i ++) {
-			// curehp and curemp are not reset before these loops. If no treasure matches, they
-			// keep their previous value.
 			if(treasureinventory.treasureSlotScripts[i].Treasures[0].TreasureRedpotionUp != 0) {
 					curehp = treasureinventory.treasureSlotScripts[i].Treasures[0].TreasureRedpotionUp;
 					break;
 			}		
 		 }
 		/// 파랑 색 포션  양 증가량 
+		curemp = 0;
 		for(int i = 0; i < 16; i ++) {
 			if(treasureinventory.treasureSlotScripts[i].Treasures[0].TreasureBluepotionUp != 0) {
 					curemp = treasureinventory.treasureSlotScripts[i].Treasures[0].TreasureBluepotionUp;
@@ -298,6 +300,9 @@ public class PotionSlot : MonoBehaviour {
 	}
 	
 	Vector3 heroLabelPosition() {
+		if(Hero == null) {
+			Hero  = GameObject.Find ("Hero_Archer(Clone)");
+		}
 		Vector3 clickPoint = Camera.main.WorldToScreenPoint (Hero.transform.position);
 		Vector3 targetpoint = UICamera.mainCamera.ScreenToWorldPoint(clickPoint);
 		// The hero's world position is converted through screen space into the NGUI camera's world

@@ -620,9 +620,8 @@ public class SkillSlotScripts : MonoBehaviour {
 	
 	// 스킬번호 6 스테이트
 	public void WeaponChangeUpstate() {
-		// Unlike the other skills, the treasure value is added into the shared
-		// gameclass.AddAttackPower, so it builds up by the same amount on every call: each
-		// level-up, and each use of stateset.
+		// Unlike the other skills, the treasure value is stored in the shared
+		// gameclass.AddAttackPower, so it counts once however often this runs.
 		float addWeapon = 0;
 		
 		for(int i = 0; i < 16; i++) {																			// 보물이 어택 파워 효과를 가지고 있는 경우
@@ -631,7 +630,7 @@ public class SkillSlotScripts : MonoBehaviour {
 				break;
 			}
 		}
-		gameclass.AddAttackPower += addWeapon;																	// 추가 공격력 뎀지에 보물 추가 공격력 대입
+		gameclass.AddAttackPower = addWeapon;																	// 추가 공격력 뎀지에 보물 추가 공격력 대입
 		// Example: level 3 with AddAttackPower 0 gives Round(9*0.18) + 1 = Round(1.62) + 1 = 3.
 		weaponpower = Mathf.Round(skills[0].skillLevel * skills[0].skillLevel * 0.18f) + 1 + gameclass.AddAttackPower;	// 강화 파워 (계산)
 	}
@@ -1035,14 +1034,14 @@ public class SkillSlotScripts : MonoBehaviour {
 			skills[0].skillLevel = int.Parse(skillrecord.GetAttribute("skillLevel" + skillNumber.ToString()));								// 스킬 레벨 초기화
 			skillLevelUpPrice = double.Parse(skillrecord.GetAttribute("skillLevelUpPrice" + skillNumber.ToString()));						// 스킬 레벨 증가가격 초기화
 
-            fatalpower = int.Parse(skillrecord.GetAttribute("fatalpower" + skillNumber.ToString()));										// 치명타 파워 초기화
-            HpRevpower = int.Parse(skillrecord.GetAttribute("HpRevpower" + skillNumber.ToString()));										// 치유 파워 초기화
-            attackPowerUp = int.Parse(skillrecord.GetAttribute("attackPowerUp" + skillNumber.ToString()));								// 어택 파워 초기화
-            LightningUpPower = int.Parse(skillrecord.GetAttribute("LightningUpPower" + skillNumber.ToString()));						// 라이트닝 파워 초기화
-            weaponpower = int.Parse(skillrecord.GetAttribute("weaponpower" + skillNumber.ToString()));									// 무기강화 파워 초기화
-            HpRecvPower = int.Parse(skillrecord.GetAttribute("HpRecvPower" + skillNumber.ToString()));									// 체력회복 파워 초기화
-            Tapdamage = int.Parse(skillrecord.GetAttribute("Tapdamage" + skillNumber.ToString()));										// 탭뎀 초기화
-            goldBoosterUpPower = int.Parse(skillrecord.GetAttribute("goldBoosterUpPower" + skillNumber.ToString()));					// 골드증가 파워 초기화
+            fatalpower = float.Parse(skillrecord.GetAttribute("fatalpower" + skillNumber.ToString()));										// 치명타 파워 초기화
+            HpRevpower = float.Parse(skillrecord.GetAttribute("HpRevpower" + skillNumber.ToString()));										// 치유 파워 초기화
+            attackPowerUp = float.Parse(skillrecord.GetAttribute("attackPowerUp" + skillNumber.ToString()));								// 어택 파워 초기화
+            LightningUpPower = float.Parse(skillrecord.GetAttribute("LightningUpPower" + skillNumber.ToString()));						// 라이트닝 파워 초기화
+            weaponpower = float.Parse(skillrecord.GetAttribute("weaponpower" + skillNumber.ToString()));									// 무기강화 파워 초기화
+            HpRecvPower = float.Parse(skillrecord.GetAttribute("HpRecvPower" + skillNumber.ToString()));									// 체력회복 파워 초기화
+            Tapdamage = float.Parse(skillrecord.GetAttribute("Tapdamage" + skillNumber.ToString()));										// 탭뎀 초기화
+            goldBoosterUpPower = float.Parse(skillrecord.GetAttribute("goldBoosterUpPower" + skillNumber.ToString()));					// 골드증가 파워 초기화
 
 			// The cooldown is stored as whole seconds, because DataSave rounds it.
 			skillcooltime = int.Parse(skillrecord.GetAttribute("skillcooltime" + skillNumber.ToString()));								// 스킬 쿨타임 초기화

@@ -31,6 +31,8 @@ namespace UnityEngine
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
 		public static Object Instantiate(Object original) { return Engine.Instantiate(original); }
+		// src/ destroys only its own material copies: the copy is marked destroyed at once.
+		public static void Destroy(Object obj) { obj.destroyed = true; }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target is GameObject ? (GameObject)target : ((Component)target).gameObject;

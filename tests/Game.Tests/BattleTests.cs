@@ -108,6 +108,16 @@ public class BattleTests : GameTest
 		Assert.Equal(103, FirstItem.itemID);
 		Assert.Contains(Social.reports, r => r.kind == "score" && r.id == Game.GPGsMag.leaderboard_1);
 		Assert.Contains(Social.reports, r => r.kind == "progress" && r.id == Game.GPGsMag.achievement_14);
+
+		// Map 16's boss at clear count 20 gives item 24 (id 124); the Clear banner shows in full again.
+		Assert.True(WaitFor(() => !Game.MapClearSprite.activeSelf, 5));
+		Game.sceneNumber = 16;
+		Game.ClearNum = 20;
+		Game.monsterCount = 21;
+		Assert.True(WaitFor(() => Game.MapClearSprite.activeSelf, 30));
+		Assert.Equal(1f, Game.MapClearSprite.GetComponent<UISprite>().alpha);
+		Inventory inventory = GameObject.FindGameObjectWithTag("Inventory").GetComponent<Inventory>();
+		Assert.Contains(inventory.slotScrips, s => s.BItems[0].itemID == 124);
 		Assert.DoesNotContain("Exception", Log);
 	}
 

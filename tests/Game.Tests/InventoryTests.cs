@@ -100,7 +100,8 @@ public class InventoryTests : GameTest
 	[Fact]
 	public void PotionsHealRestoreManaAndSpeedUpWithCooldownAndTooltip()
 	{
-		Wait(3.1f);
+		// Drunk in the first 3 s, before the slots look the hero up on their own.
+		Wait(1f);
 		Game.HeroArcherCurrentHP = 20;
 		Game.HeroArcherCurrentMP = 10;
 		Click("HP_Potion");
@@ -108,6 +109,7 @@ public class InventoryTests : GameTest
 		Assert.Equal(100f, Game.HeroArcherCurrentHP);
 		Assert.Equal(100f, Game.HeroArcherCurrentMP);
 		Assert.Contains("HPLabel: 100 / 100\n", Screen("HUD"));
+		Assert.Contains("HPHeallingLabel(Clone): +170\n", Screen("Panel"));
 		Assert.Contains("HP_Potion/CoolTime: 01:59\n", Screen("PotionBar"));
 		Assert.Contains("HP_Potion/CoolGage = 1.00\n", Screen("PotionBar"));
 
@@ -129,7 +131,9 @@ public class InventoryTests : GameTest
 		Wait(0.1f);
 		Assert.Equal("", Screen("PotionToolTip"));
 
-		// A +2 purple potion (S) item shows its attack-speed bonus (scaled by 0.9) in English too.
+		// A +2 purple potion (S) item shows its attack-speed bonus (scaled by 0.9) in English too,
+		// once the title has closed the option popup at 2 s.
+		Wait(1.5f);
 		for (int i = 0; i < 3; i++) Inventory.itemGet(26);
 		Click("BtnOption");
 		Click("BtnLanguageEnglish");

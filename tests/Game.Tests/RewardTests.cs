@@ -56,6 +56,13 @@ public class RewardTests : GameTest
 		Click("HP_Potion");
 		Assert.Contains("HPHeallingLabel(Clone): +172\n", Screen("Panel"));
 
+		// The striped mask (treasure 12, +1) adds to the weapon skill once, however often it levels.
+		Game.HaveGold = 100;
+		Wait(0.1f);
+		Click("BtnSkillUp_Weapon");
+		Click("BtnSkillUp_Weapon");
+		Assert.Equal(3f + 1f, Game.skillslotsscripts[0].weaponpower);
+
 		Click("BtnOption");
 		Click("BtnLanguageEnglish");
 		Assert.Contains("State: Gold acquired per second +1\n", Screen("TreasureSlot_14"));

@@ -122,6 +122,19 @@ public class RoundTests : GameTest
 		Wait(2);
 		Assert.False(Game.BonusGamePopup.activeSelf);
 		Assert.True(Game.HaveGold >= gold + 531);
+
+		// Killed in its last moments, the thief still plays half its death clip before it goes.
+		Monsters.BonusTime = 299;
+		WaitFor(() => ThiefOut, 20);
+		UIProgressBar life = GameObject.Find("MonsterHPBar_0").transform.GetChild(2).GetComponent<UIProgressBar>();
+		Assert.True(WaitFor(() => life.value < 0.03f, 9));
+		Monster_BonusGame thief = Find<Monster_BonusGame>("TreasureHunter_10_0");
+		for (int i = 0; i < 50; i++) thief.TreasureHunterAttack();
+		Wait(0.35f);
+		Assert.True(thief.gameObject.activeSelf);
+		Wait(0.3f);
+		Assert.False(thief.gameObject.activeSelf);
+		Assert.True(Game.BonusGamePopup.activeSelf);
 		Assert.DoesNotContain("Exception", Log);
 	}
 
