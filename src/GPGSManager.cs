@@ -93,7 +93,7 @@ public class GPGSManager : Singleton<GPGSManager>
     public void LogoutGPGS()
     {
         if(Social.localUser.authenticated)
-            (GooglePlayGames.PlayGamesPlatform.Instance).SignOut();
+            GooglePlayGames.PlayGamesPlatform.Instance.SignOut();
     }
 
 	

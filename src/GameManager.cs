@@ -2572,11 +2572,11 @@ public class GameManager : MonoBehaviour {
         PlayerPrefs.SetInt("HaveGem",(int)HaveGem);
         PlayerPrefs.SetInt("HaveHalidom",(int)HaveHalidom);
         PlayerPrefs.SetInt("goldcount",(int)goldcount);
-        PlayerPrefs.SetInt("childrencount",(int)childrencount);
-        PlayerPrefs.SetInt("leaderbordbosscount",(int)leaderbordbosscount);
-        PlayerPrefs.SetInt("leaderbordfindchildrencount",(int)leaderbordfindchildrencount);
+        PlayerPrefs.SetInt("childrencount",childrencount);
+        PlayerPrefs.SetInt("leaderbordbosscount",leaderbordbosscount);
+        PlayerPrefs.SetInt("leaderbordfindchildrencount",leaderbordfindchildrencount);
         PlayerPrefs.SetInt("SuppliesTime",(int)Mathf.Floor(Suppliesclass.SuppliesTime));
-        PlayerPrefs.SetInt("languageNum",(int)languageNum);
+        PlayerPrefs.SetInt("languageNum",languageNum);
 
         // The save time is stored for the offline bonus and timer catch-up in Start.
         PlayerPrefs.SetString("SaveLastTime",DateTime.Now.ToString());

@@ -23,7 +23,7 @@ public class Labellifetime : MonoBehaviour
 	{
 		TimeToDie = 0;
 		onescale =  transform.localScale;
-		transform.localScale = (Vector2)new Vector2(size,size);
+		transform.localScale = new Vector2(size,size);
 		if(!transform.CompareTag("DamageLabel"))
 		{
 			movement = true;

@@ -148,11 +148,11 @@ public class LimitScript : MonoBehaviour {
 	public void LimitStart(){
 		if (gameclass.languageNum == 0) {
 			fevermodeText.SetActive (true);
-			TweenAlpha.Begin (fevermodeText.gameObject, 0f, 1f);
+			TweenAlpha.Begin (fevermodeText, 0f, 1f);
 			Invoke ("fevermodetextalpha", 1f);
 		} else {
 			fevermodeText_e.SetActive (true);
-			TweenAlpha.Begin (fevermodeText_e.gameObject, 0f, 1f);
+			TweenAlpha.Begin (fevermodeText_e, 0f, 1f);
 			Invoke ("fevermodetextalpha_e", 1f);
 		}
 	}

@@ -534,10 +534,10 @@ public class MonsterAction : MonoBehaviour {
 
 			int gemKindProv = UnityEngine.Random.Range (0, 100); //젬일때는 기본드랍입니다.
 			if (gemKindProv < 10) {
-				gameclass.RewardIconOnStart(Mathf.Floor((float)gameclass.ClearNum*0.6f+2f),30,gameclass.AddGemReward);
+				gameclass.RewardIconOnStart(Mathf.Floor(gameclass.ClearNum*0.6f+2f),30,gameclass.AddGemReward);
 
 			} else { 
-				gameclass.RewardIconOnStart(Mathf.Floor((float)gameclass.ClearNum*0.3f+1f),30,gameclass.AddGemReward);
+				gameclass.RewardIconOnStart(Mathf.Floor(gameclass.ClearNum*0.3f+1f),30,gameclass.AddGemReward);
 
 			}
 		}

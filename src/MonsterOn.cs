@@ -781,7 +781,7 @@ public class MonsterOn : MonoBehaviour {
 		else
 		{
 			// Gauge is monsterCount out of bosscnt-1, e.g. 10/20 gives 0.5.
-			float cnttemp= (float)gameclass.monsterCount/(bosscnt-1);
+			float cnttemp= gameclass.monsterCount/(bosscnt-1);
 			moncntgage.value=cnttemp;
 			WaveLabel.text=gameclass.monsterCount.ToString()+"/"+(bosscnt-1).ToString();
 		}

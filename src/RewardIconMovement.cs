@@ -50,7 +50,7 @@ public class RewardIconMovement : MonoBehaviour {
 			audio.Play();
 		}
 		achievementclass = GameObject.Find("AchievementManager").GetComponent<AchievementManager>();
-		EndIconPos = GameObject.FindGameObjectWithTag(endPosName) as GameObject;
+		EndIconPos = GameObject.FindGameObjectWithTag(endPosName);
 		pos2 = EndIconPos.transform.localPosition;
 	}
 

@@ -300,7 +300,7 @@ public class SlotScripts : MonoBehaviour {
 				{
 					// Critical is stored in hundredths of a percent. For example, 250 displays as
 					// "+2.5%".
-					labelstate[i].text = "+" + ((float)num * 0.01f).ToString()+"%";
+					labelstate[i].text = "+" + (num * 0.01f).ToString()+"%";
 
 					if(BItems[0].itemPhase < 2)
 					{
@@ -309,7 +309,7 @@ public class SlotScripts : MonoBehaviour {
 					{
 						// The bonus is num*0.01 * additionpower*0.0559% * (phase-1), truncated to
 						// two decimals. "#.##" prints an empty number for a zero bonus.
-						Addlabelstate[i].text = "+("+ (Mathf.Floor(((float)num * 0.01f * (BItems[0].itemadditionpower * 0.0559f * 0.01f * (BItems[0].itemPhase-1)))*100)*0.01f).ToString("#.##")+")%";
+						Addlabelstate[i].text = "+("+ (Mathf.Floor((num * 0.01f * (BItems[0].itemadditionpower * 0.0559f * 0.01f * (BItems[0].itemPhase-1)))*100)*0.01f).ToString("#.##")+")%";
 					}
 				}
 				else if(name == "보라물약공격속도" || name == "P.Potion Attack Speed")
@@ -323,7 +323,7 @@ public class SlotScripts : MonoBehaviour {
 						{
 							// The attack-speed bonus is scaled by 0.9. For example, num 10,
 							// additionpower 10 and phase 3 gives 10*0.18 = 1.8.
-							Addlabelstate[i].text = "+("+ (Mathf.Floor(((float)num * (BItems[0].itemadditionpower * 0.9f * 0.01f * (BItems[0].itemPhase -1)))*100)*0.01f).ToString("#.##")+")";
+							Addlabelstate[i].text = "+("+ (Mathf.Floor((num * (BItems[0].itemadditionpower * 0.9f * 0.01f * (BItems[0].itemPhase -1)))*100)*0.01f).ToString("#.##")+")";
 						}
 				}
 				else
@@ -336,7 +336,7 @@ public class SlotScripts : MonoBehaviour {
 						{
 							// The generic bonus is num * additionpower% * (phase-1). For example,
 							// num 100, additionpower 5 and phase 3 gives 100*0.05*2 = "+(10)".
-							Addlabelstate[i].text = "+("+ (Mathf.Floor(((float)num * (BItems[0].itemadditionpower * 0.01f * (BItems[0].itemPhase - 1)))*100)*0.01f).ToString("#.##")+")";
+							Addlabelstate[i].text = "+("+ (Mathf.Floor((num * (BItems[0].itemadditionpower * 0.01f * (BItems[0].itemPhase - 1)))*100)*0.01f).ToString("#.##")+")";
 						}
 				}
 				break;
@@ -356,7 +356,7 @@ public class SlotScripts : MonoBehaviour {
 
 				// Shown price is floor(makeprice*phase/100 + 5). For example, makeprice 200 at
 				// phase 10 gives floor(20+5) = 25.
-				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * ((float)BItems [0].itemPhase*0.01f)+5f);
+				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * (BItems [0].itemPhase*0.01f)+5f);
 
 				if(makeprice<1)
 				{
@@ -371,7 +371,7 @@ public class SlotScripts : MonoBehaviour {
 		} else {
 			if(BItems[0].itemPhase<46)
 			{
-				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * ((float)BItems [0].itemPhase*0.01f)+5f);
+				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * (BItems [0].itemPhase*0.01f)+5f);
 
 				if(makeprice<1)
 				{
@@ -412,7 +412,7 @@ public class SlotScripts : MonoBehaviour {
 			{
 				// Charged price is floor(makeprice*phase/100) + 5. The floor result plus 5 is
 				// always at least 5, so it is never below 1.
-				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * ((float)BItems [0].itemPhase*0.01f))+5f;
+				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * (BItems [0].itemPhase*0.01f))+5f;
 				
 				if(makeprice<1)
 				{
@@ -444,7 +444,7 @@ public class SlotScripts : MonoBehaviour {
 		} else {
 			if(BItems[0].itemPhase<46)
 			{
-				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * ((float)BItems [0].itemPhase*0.01f))+5f;
+				float makeprice = Mathf.Floor(BItems[0].itemmakeprice * (BItems [0].itemPhase*0.01f))+5f;
 				
 				if(makeprice<1)
 				{
