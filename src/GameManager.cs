@@ -1110,9 +1110,7 @@ public class GameManager : MonoBehaviour {
                     }                
                 }
 
-                Vector3 a = HeroArcher.transform.position;
-
-                LevelUpEffect[i].transform.position = a;
+                LevelUpEffect[i].transform.position = HeroArcher.transform.position;
 
                 break;
             }
@@ -2160,8 +2158,7 @@ public class GameManager : MonoBehaviour {
         if(cnt > 30)
         {
         float remain = cnt % 5;
-        float count = cnt;
-        float count2 = count-remain;
+        float count2 = cnt-remain;
 
         float remain2 = 0;
 
@@ -2189,7 +2186,6 @@ public class GameManager : MonoBehaviour {
         }
         }else
         {
-            float count = cnt;
             for(int i = 0; i < 30; i++)
             {
                 AddGemReward[i].SetActive(true);
@@ -2220,8 +2216,7 @@ public class GameManager : MonoBehaviour {
             if(cnt > limit)
             {
                 float remain = cnt % limit;
-                float count = cnt;
-                float count2 = count-remain;
+                float count2 = cnt-remain;
         
                 float remain2 = 0;
         
@@ -2260,7 +2255,6 @@ public class GameManager : MonoBehaviour {
             {
                 // When cnt is at most limit, each icon carries 1. The loop stops after cnt icons
                 // have been shown, so cnt 7 lights 7 icons.
-                float count = cnt;
                 for(int i = 0; i < limit; i++)
                 {
                     if(obj[i].activeSelf == false)
@@ -2288,8 +2282,7 @@ public class GameManager : MonoBehaviour {
            if(cnt > 16)
             {
                 float remain = cnt % 16;
-                float count = cnt;
-                float count2 = count-remain;
+                float count2 = cnt-remain;
         
                 float remain2 = 0;
         

@@ -113,12 +113,10 @@ public class MonsterAction : MonoBehaviour {
 		inventory = GameObject.FindGameObjectWithTag ("Inventory").GetComponent<Inventory> ();
 		savescript = GameObject.Find ("SaveManager").GetComponent<SaveScript> ();
 		GPGsMag = GameObject.Find ("GPGSManager").GetComponent<GPGSManager> ();
-		GameObject nameobj = gameObject;
-		string str = nameobj.name;
 		
 		// The name is split on underscores; the second part becomes bbb and the third ccc, so a
 		// name like X_2_1 gives bbb 2 and ccc 1. A part that is not a number throws here.
-		string[] strarray = str.Split (sp);
+		string[] strarray = gameObject.name.Split (sp);
 		
 		for (int i = 0; i < strarray.Length; i++) {
 			if (i == 1) {

@@ -781,8 +781,7 @@ public class MonsterOn : MonoBehaviour {
 		else
 		{
 			// Gauge is monsterCount out of bosscnt-1, e.g. 10/20 gives 0.5.
-			float cnttemp= gameclass.monsterCount/(bosscnt-1);
-			moncntgage.value=cnttemp;
+			moncntgage.value=gameclass.monsterCount/(bosscnt-1);
 			WaveLabel.text=gameclass.monsterCount.ToString()+"/"+(bosscnt-1).ToString();
 		}
 		}

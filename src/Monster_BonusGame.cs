@@ -254,9 +254,7 @@ public class Monster_BonusGame : MonoBehaviour {
 		// The gauge drains from 1 to 0 over Maxlifetime (8 s). At 0 the monster flees, unless it
 		// is already dying.
 		lifetime -= Time.deltaTime;
-		float Lifetime = lifetime/Maxlifetime;
-
-		LifeTimeGage.value = Lifetime;
+		LifeTimeGage.value = lifetime/Maxlifetime;
 
 		if(lifetime <= 0 && alive)
 		{

@@ -112,8 +112,7 @@ public class PotionSlot : MonoBehaviour {
 				// itemCoolTime is the full cooldown and is the divisor for the gauge fraction in
 				// Update.
 				itemCoolTime = Items[0].itemCoolTime;
-				float fram = (float)checktime.TotalSeconds;
-				CoolTime = CoolTime - fram;/// 체인지 값
+				CoolTime = CoolTime - (float)checktime.TotalSeconds;/// 체인지 값
 				CoolTimeBool = true;
 			} else {
 				CoolTime = 0;
@@ -366,8 +365,7 @@ public class PotionSlot : MonoBehaviour {
 			
 			// Gauge fraction from 1 down to 0. itemCoolTime must be nonzero; it is set on click
 			// and whenever a saved cooldown is resumed.
-			float tempbar = CoolTime / itemCoolTime;
-			coolgage.value = tempbar;
+			coolgage.value = CoolTime / itemCoolTime;
 			
 			// Example: 75 s left shows "01:15". Minutes wrap every hour because of % 60.
 			float minutes = CoolTime / 60 % 60;//분

@@ -367,7 +367,6 @@ public class SkillSlotScripts : MonoBehaviour {
 			
 			// The ratio runs from 1 at the start of the cooldown down to 0, so the progress bar
 			// empties as the cooldown runs out. A skillCoolTime of 0 would divide by zero.
-			float cooltime = skillcooltime / skills[0].skillCoolTime;								// 쿨타임
 			float cooltimegage = skillcooltime / skills[0].skillCoolTime;							// 쿨타임 게이지
 			
 			// Remaining seconds are split into mm:ss. Example: 125 s gives min = 2.08 -> "02" and
@@ -375,9 +374,8 @@ public class SkillSlotScripts : MonoBehaviour {
 			// minutes are taken modulo 60.
 			float min = (skillcooltime / 60.0f) % 60;												// 쿨타임 분
 			float sec = skillcooltime % 60;															// 쿨타임 초
-			string str = String.Format("{0:D2}:{1:D2}",(int)min, (int)sec);							// 00:00 형식으로 저장	
-			cooltimelabel.text = str;																// 00:00 형식
-			skillcooltimegame.value = cooltime;														// 쿨타임 게이지를 포스로 표시
+			cooltimelabel.text = String.Format("{0:D2}:{1:D2}",(int)min, (int)sec);				// 00:00 형식
+			skillcooltimegame.value = cooltimegage;														// 쿨타임 게이지를 포스로 표시
 			// The value is clamped back to exactly 0, so a saved cooldown never goes negative and
 			// the slot is ready again.
 			if(skillcooltime <= 0.0f) {																// 쿨타임이 0초 이하일 경우
