@@ -3,14 +3,14 @@ using System.Collections;
 
 public class HeroDamageLabelLifetime : MonoBehaviour {
 
-	float y;
+	float x;
 	public float life = 1.0f;
 	private float TimeToDie;
 
 	void OnEnable()
 	{
 		TimeToDie = 0f;
-		y = 0;
+		x = 0;
 		StartCoroutine("Labellife");
 		
 	}
@@ -30,8 +30,8 @@ public class HeroDamageLabelLifetime : MonoBehaviour {
 			if (TimeToDie > life) EffectEnd();
 			
 			// The step grows each frame, so the label drifts sideways faster over time.
-			y += 0.01f;
-			transform.localPosition = new Vector3(transform.localPosition.x + y, transform.localPosition.y, transform.localPosition.z);
+			x += 0.01f;
+			transform.localPosition = new Vector3(transform.localPosition.x + x, transform.localPosition.y, transform.localPosition.z);
 		
 			yield return null;
 		}

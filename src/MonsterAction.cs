@@ -24,8 +24,8 @@ public class MonsterAction : MonoBehaviour {
 	public GameObject MonsterHpBar;
 	public float monstarhpbarposition;
 	private UIProgressBar HpGage;
-	private int bbb;
-	private int ccc;
+	private int setNumber;
+	private int slotNumber;
 	private GameObject Hero;
 	private HeroArcher HeroArcherclass;
 	private GameObject gamemanagerobj;
@@ -114,16 +114,17 @@ public class MonsterAction : MonoBehaviour {
 		savescript = GameObject.Find ("SaveManager").GetComponent<SaveScript> ();
 		GPGsMag = GameObject.Find ("GPGSManager").GetComponent<GPGSManager> ();
 		
-		// The name is split on underscores; the second part becomes bbb and the third ccc, so a
-		// name like X_2_1 gives bbb 2 and ccc 1. A part that is not a number throws here.
-		string[] strarray = gameObject.name.Split (sp);
+		// The name is split on underscores; the second part becomes setNumber and the third
+		// slotNumber, so a name like X_2_1 gives setNumber 2 and slotNumber 1. A part that is not a
+		// number throws here.
+		string[] parts = gameObject.name.Split (sp);
 		
-		for (int i = 0; i < strarray.Length; i++) {
+		for (int i = 0; i < parts.Length; i++) {
 			if (i == 1) {
-				bbb = int.Parse (strarray [i]);
+				setNumber = int.Parse (parts [i]);
 			}
 			if (i == 2) {
-				ccc = int.Parse (strarray [i]);
+				slotNumber = int.Parse (parts [i]);
 			}
 		}
 		render[0]=body.renderer;
@@ -170,27 +171,27 @@ public class MonsterAction : MonoBehaviour {
 				Powertemp=Mathf.Ceil((Power + gameclass.AddMonpower) * 2.6f);
 			}
 			if (gameclass.languageNum == 0) {
-				string tempBossMonsterName=string.Empty;
+				string ment=string.Empty;
 				int randomint=Random.Range(0,3);
 				if(randomint==0){
-					tempBossMonsterName="넌 지나갈 수 없어!";
+					ment="넌 지나갈 수 없어!";
 				}else if(randomint==1){
-					tempBossMonsterName="하하하! 주인님을 위하여!";
+					ment="하하하! 주인님을 위하여!";
 				}else if(randomint==2){
-					tempBossMonsterName="네 미래는 아직\n쓰여지지 않았어.";
+					ment="네 미래는 아직\n쓰여지지 않았어.";
 				}
-				bossmonsterment(tempBossMonsterName);
+				bossmonsterment(ment);
 			} else {
-				string tempBossMonsterName=string.Empty;
+				string ment=string.Empty;
 				int randomint=Random.Range(0,3);
 				if(randomint==0){
-					tempBossMonsterName="You shall not pass!";
+					ment="You shall not pass!";
 				}else if(randomint==1){
-					tempBossMonsterName="Hahaha!\nFor the Master!";
+					ment="Hahaha!\nFor the Master!";
 				}else if(randomint==2){
-					tempBossMonsterName="Your future did\nnot yet written.";
+					ment="Your future did\nnot yet written.";
 				}
-				bossmonsterment(tempBossMonsterName);
+				bossmonsterment(ment);
 			}
 		}else if(montype == monType.MiniBoss){//미니 보스일때 
 			gameclass.minibossBattle=true;
@@ -216,9 +217,9 @@ public class MonsterAction : MonoBehaviour {
 			}
 		} else {//일반몬스터일때
 			
-			// Normal monsters use the HP bar numbered by ccc from the object name, so that bar
+			// Normal monsters use the HP bar numbered by slotNumber from the object name, so that bar
 			// must exist.
-			MonsterHpBar = GameObject.Find ("MonsterHPBar_" + ccc);
+			MonsterHpBar = GameObject.Find ("MonsterHPBar_" + slotNumber);
 			MaxHPtemp = (gameclass.monsterLevel * gameclass.AddMonsterHp) + gameclass.AddMonsterHp;
 			Powertemp = Power + gameclass.AddMonpower;
 		}
@@ -246,8 +247,8 @@ public class MonsterAction : MonoBehaviour {
 		}else{
 			// Converts the monster's world position to the NGUI camera space so the bar hovers
 			// above it.
-			Vector3 temp =Camera.main.WorldToScreenPoint(transform.position);
-			Vector3 WorldPosition = UICamera.mainCamera.ScreenToWorldPoint (temp);
+			Vector3 screenpos =Camera.main.WorldToScreenPoint(transform.position);
+			Vector3 WorldPosition = UICamera.mainCamera.ScreenToWorldPoint (screenpos);
 			WorldPosition.z = 0;
 			WorldPosition.y+=monstarhpbarposition;
 			MonsterHpBar.transform.position = WorldPosition;
@@ -260,7 +261,7 @@ public class MonsterAction : MonoBehaviour {
 		monstermanager = GameObject.Find ("MonsterManager");
 		MonsterOnclass = monstermanager.GetComponent <MonsterOn> ();
 		// Marks this slot as alive for MonsterOn before targeting is set up.
-		MonsterOnclass.MonsterDie [ccc] = false;
+		MonsterOnclass.MonsterDie [slotNumber] = false;
 		tOnEnable ();
 	}
 	void bossmonsterment(string ment){
@@ -273,7 +274,7 @@ public class MonsterAction : MonoBehaviour {
 		gameclass.BossmonsterMentballon.SetActive (true);
 	}
 	void tOnEnable () {
-		monset = GameObject.Find ("MonSet_" + bbb + "(Clone)");
+		monset = GameObject.Find ("MonSet_" + setNumber + "(Clone)");
 		MonsterTargetingclass = monset.GetComponent <MonsterTargeting> ();
 	}
 	/// <summary>
@@ -315,7 +316,7 @@ public class MonsterAction : MonoBehaviour {
 			audio.Play ();
 		}
 		// Slot is marked dead and MonsterOn is told before targeting moves to another monster.
-		MonsterOnclass.MonsterDie [ccc] = true;
+		MonsterOnclass.MonsterDie [slotNumber] = true;
 		MonsterOnclass.MonsterDieCheck ();
 		//죽을땐 MonsterTargeting이렇게 함수를 호출해줘야된다.
 		gameclass.minibossBattle=false;
@@ -346,7 +347,7 @@ public class MonsterAction : MonoBehaviour {
 				gameObject.transform.localScale = new Vector3(Size,Size,Size);
 				// Only the monster in slot 0 starts targeting and the hero's bow attack once it
 				// has grown in.
-				if (ccc == 0) {
+				if (slotNumber == 0) {
 					MonsterTargetingclass.MonSterTargeting ();
 					HeroArcherclass.AttackTimebool=true;//활 공격
 				}
@@ -391,8 +392,8 @@ public class MonsterAction : MonoBehaviour {
 		for(int i=0;i<20;i++){
 			if(!gameclass.MonDamageLabel[i].activeSelf){
 				gameclass.MonDamageLabel[i].SetActive(true);
-				Vector3 temp =Camera.main.WorldToScreenPoint(transform.position);
-				UIdamegeLabel_WorldPos = UICamera.mainCamera.ScreenToWorldPoint (temp);
+				Vector3 screenpos =Camera.main.WorldToScreenPoint(transform.position);
+				UIdamegeLabel_WorldPos = UICamera.mainCamera.ScreenToWorldPoint (screenpos);
 				UIdamegeLabel_WorldPos.z = 0f;
 				UIdamegeLabel_WorldPos.y+=0.2f;
 				gameclass.MonDamageLabel[i].transform.position=UIdamegeLabel_WorldPos;
@@ -418,27 +419,27 @@ public class MonsterAction : MonoBehaviour {
 			}
 			if (montype == monType.Boss) {//보스가 죽었을때 
 				if(gameclass.languageNum==0){
-					string tempBossMonsterName=string.Empty;
+					string ment=string.Empty;
 					int randomint=Random.Range(0,3);
 					if(randomint==0){
-						tempBossMonsterName="저항은 소용없다.";
+						ment="저항은 소용없다.";
 					}else if(randomint==1){
-						tempBossMonsterName="세상은 우리 것이다.";
+						ment="세상은 우리 것이다.";
 					}else if(randomint==2){
-						tempBossMonsterName="지옥에 더이상 공간이\n없을 때 시체들은\n땅 위를 걷는다.";
+						ment="지옥에 더이상 공간이\n없을 때 시체들은\n땅 위를 걷는다.";
 					}
-					bossmonsterment(tempBossMonsterName);
+					bossmonsterment(ment);
 				}else{
-					string tempBossMonsterName=string.Empty;
+					string ment=string.Empty;
 					int randomint=Random.Range(0,3);
 					if(randomint==0){
-						tempBossMonsterName="Resistance is futile";
+						ment="Resistance is futile";
 					}else if(randomint==1){
-						tempBossMonsterName="The world will we.";
+						ment="The world will we.";
 					}else if(randomint==2){
-						tempBossMonsterName="When there is no\nmore room in hell\nof walking corpses\non the ground.";
+						ment="When there is no\nmore room in hell\nof walking corpses\non the ground.";
 					}
-					bossmonsterment(tempBossMonsterName);
+					bossmonsterment(ment);
 				}
 			}
 			monsterdie();
@@ -460,7 +461,7 @@ public class MonsterAction : MonoBehaviour {
 			goldDrop=RewardGoldtemp;
 		}
 		gameclass.HaveGold += goldDrop;
-		if (gameclass.goldcount < 1.5e+06) {//150000x10
+		if (gameclass.goldcount < 1500000) {//150000x10
 			gameclass.goldcount += goldDrop;
 		}
 
@@ -552,23 +553,17 @@ public class MonsterAction : MonoBehaviour {
 		if (randomProb < gameclass.itemDropprov) {
 
 			if (gameclass.ClearNum > 2 && gameclass.ClearNum < 8) {
-				int itemNum1=UnityEngine.Random.Range(0,6);
-				inventory.itemGet(itemNum1);
+				inventory.itemGet(UnityEngine.Random.Range(0,6));
 			} else if (gameclass.ClearNum >= 8 && gameclass.ClearNum < 19) {
-				int itemNum2=UnityEngine.Random.Range(6,16);
-				inventory.itemGet(itemNum2);
+				inventory.itemGet(UnityEngine.Random.Range(6,16));
 			} else if (gameclass.ClearNum >= 19 && gameclass.ClearNum < 36) {
-				int itemNum3=UnityEngine.Random.Range(16,28);
-				inventory.itemGet(itemNum3);
+				inventory.itemGet(UnityEngine.Random.Range(16,28));
 			} else if (gameclass.ClearNum >= 36 && gameclass.ClearNum < 56) {
-				int itemNum4=UnityEngine.Random.Range(28,40);
-				inventory.itemGet(itemNum4);
+				inventory.itemGet(UnityEngine.Random.Range(28,40));
 			} else if (gameclass.ClearNum >= 56 && gameclass.ClearNum < 81) {
-				int itemNum5=UnityEngine.Random.Range(40,52);
-				inventory.itemGet(itemNum5);
+				inventory.itemGet(UnityEngine.Random.Range(40,52));
 			} else if (gameclass.ClearNum >= 81) {
-				int itemNum6=UnityEngine.Random.Range(52,60);
-				inventory.itemGet(itemNum6);
+				inventory.itemGet(UnityEngine.Random.Range(52,60));
 			}
 		}	
 	}

@@ -109,14 +109,14 @@ public class MonsterTargeting : MonoBehaviour {
 				archerclass.rotationGet();//이 함수 호출시 화살 방향이 정해지므로 타겟팅된 몬스터는 하나로 유지됨
 				
 				//총 몬스터 타겟팅 상태 꺼주기 
-				for(int zz=0; zz<Num; zz++)
+				for(int j=0; j<Num; j++)
 				{
 					// Only active monsters get their highlight reset; the material at index 1
 					// marks the target and index 0 is the normal body.
-					if(MonsterNumber[zz].active)
+					if(MonsterNumber[j].active)
 					{
-						MonsterActionClass[zz].TargetBool = false;
-						MonsterActionClass[zz].render[0].sharedMaterial= MonsterActionClass[zz].bodyMaterials[0];
+						MonsterActionClass[j].TargetBool = false;
+						MonsterActionClass[j].render[0].sharedMaterial= MonsterActionClass[j].bodyMaterials[0];
 					}
 				}
 				
@@ -126,8 +126,8 @@ public class MonsterTargeting : MonoBehaviour {
 
 						 
 				// Five arrows are retargeted; Arrowclass must hold at least five.
-				for(int zz=0;zz<5;zz++)
-				gameclass.Arrowclass[zz].ArrowpositionLook = MonsterNumber[i].transform.position;
+				for(int j=0;j<5;j++)
+				gameclass.Arrowclass[j].ArrowpositionLook = MonsterNumber[i].transform.position;
 				
 				MonsterClass.monsterSetLife = true;
 				

@@ -195,11 +195,11 @@ public class Monster_AttackOn : MonoBehaviour {
 			
 			gameclass.HeroDamageLabel[gameclass.HeroDamageLabelcnt].SetActive(true);
 			
-			Vector3 temp = Camera.main.WorldToScreenPoint(Hero.transform.position);
+			Vector3 screenpos = Camera.main.WorldToScreenPoint(Hero.transform.position);
 			
 			// gameclass.HeroPlayer과 monster 의 라벨링을 둘다 해주려면 정확한 카메라를 확인후 주어진 position 자체가 스크린 포지션인지 월드 포지션인지 확인후 변환 작업을 거쳐야함
 			
-			Vector3 worldPosition = UICamera.mainCamera.ScreenToWorldPoint(temp);
+			Vector3 worldPosition = UICamera.mainCamera.ScreenToWorldPoint(screenpos);
 			worldPosition.z=0;
 			worldPosition.y+=0.2f;//타격위치 보정
 			

@@ -21,8 +21,8 @@ public class Monster_BonusGame : MonoBehaviour {
 	private float hitEffectPosion = 7f;
 	private UILabel LabelMonsterName;
 
-	private int bbb;
-	private int ccc;
+	private int setNumber;
+	private int slotNumber;
 
 	float hpgageYpos = 1000;//디즈에이ㅣㅂ되는 y포지션
 
@@ -56,23 +56,23 @@ public class Monster_BonusGame : MonoBehaviour {
 		Hero = GameObject.Find("Hero_Archer(Clone)");
 		HeroArcherclass = Hero.GetComponent<HeroArcher>();
 
-		// The object name is split on '_'. Part 1 goes to bbb and part 2 is the slot index ccc, so
+		// The object name is split on '_'. Part 1 goes to setNumber and part 2 to slotNumber, so
 		// "X_3_2" uses "MonsterHPBar_2". A non-numeric part throws FormatException, and a name
-		// without part 2 keeps the previous ccc.
+		// without part 2 keeps the previous slotNumber.
 		string fullname = gameObject.name;//_단위로 구분
 		string[] parts = fullname.Split(sp);//_단위로 구분 할수있는 도구
 		for( int i=0;i<parts.Length;i++)
 		{
 			if(i == 1)
 			{
-				bbb = int.Parse(parts[i]);
+				setNumber = int.Parse(parts[i]);
 			}
 			if(i == 2)
 			{
-				ccc = int.Parse(parts[i]);
+				slotNumber = int.Parse(parts[i]);
 			}
 		}
-		MonsterHpBar = GameObject.Find("MonsterHPBar_" + ccc);
+		MonsterHpBar = GameObject.Find("MonsterHPBar_" + slotNumber);
 		
 		// Maps the world position to screen space, then into the NGUI camera's world space, so the
 		// bar sits over the monster on the UI plane.
@@ -98,7 +98,7 @@ public class Monster_BonusGame : MonoBehaviour {
 		}
 
 		// Clears this slot's death flag so the manager counts it as alive again.
-		monsteronclass.MonsterDie[ccc] = false;//몬스터 리스폰
+		monsteronclass.MonsterDie[slotNumber] = false;//몬스터 리스폰
 		// Starts at zero scale so ScaleRestore can grow it to Size.
 		this.gameObject.transform.localScale = new Vector3(0,0,0);
 		StartCoroutine( ScaleRestore() );
@@ -154,7 +154,7 @@ public class Monster_BonusGame : MonoBehaviour {
 		// the next spawn.
 		MonsterHpBar.transform.localPosition = new Vector3(0, hpgageYpos, 0);
 		yield return new WaitForSeconds( animation["Dead"].length/2);
-		monsteronclass.MonsterDie[ccc] = true;
+		monsteronclass.MonsterDie[slotNumber] = true;
 		monsteronclass.MonsterDieCheck();
 
 		gameclass.BonusGameSprite.SetActive(false);
@@ -173,7 +173,7 @@ public class Monster_BonusGame : MonoBehaviour {
 		monsteronclass.BonusGame = false;
 		monsteronclass.BonusTime = 0;
 		MonsterHpBar.transform.localPosition = new Vector3(0, hpgageYpos, 0);
-		monsteronclass.MonsterDie[ccc] = true;
+		monsteronclass.MonsterDie[slotNumber] = true;
 		monsteronclass.MonsterDieCheck();
 
 		gameclass.BonusGameSprite.SetActive(false);
