@@ -480,31 +480,31 @@ public class GameManager : MonoBehaviour {
             // SaveLastTime is written with DateTime.Now.ToString() in DataSave and read back here
             // with DateTime.Parse. Both sides rely on the current culture's date format, so a save
             // written under one format must parse under the same one.
-            DateTime dt = DateTime.Parse(last);
-            TimeSpan st = DateTime.Now - dt;
+            DateTime saveTime = DateTime.Parse(last);
+            TimeSpan difference = DateTime.Now - saveTime;
             // Seconds spent away are taken off both the daily treasure cooldown and the supplies
             // timer. Either value can go negative after a long absence.
-            float l = (float)st.TotalSeconds; 
-            treasureDayGetCoolTime -= l;
+            float differencetime = (float)difference.TotalSeconds; 
+            treasureDayGetCoolTime -= differencetime;
 
-            Suppliesclass.SuppliesTime  -= l;
+            Suppliesclass.SuppliesTime  -= differencetime;
 
             // Offline bonus gold needs hero level 10 or more and at least 600 seconds away. It
             // pays one monsterLevel's worth per full 10 minutes away.
             if(HeroArcherLevel >= 10)
             {
-                if(st.TotalSeconds >= 600)
+                if(difference.TotalSeconds >= 600)
                 {
                     bonusgoldobj.SetActive(true);
                     // The pay is capped at 12 hours, and 43200 / 600 = 72 gives the cap. Example:
                     // 3600 seconds away at monsterLevel 5 gives floor(6 * 5) = 30, and anything
                     // over 12 hours gives 72 * 5 = 360.
-                    if(st.TotalSeconds > 43200)
+                    if(difference.TotalSeconds > 43200)
                     {
                         bounsgoldclass.Bounsgold = 72  * monsterLevel ;
                     }else
                     {
-                        bounsgoldclass.Bounsgold = Mathf.Floor((l/(60*10))* monsterLevel );
+                        bounsgoldclass.Bounsgold = Mathf.Floor((differencetime/(60*10))* monsterLevel );
                     }
                 }
                 else
@@ -602,20 +602,20 @@ public class GameManager : MonoBehaviour {
             HeroDamageLabel[i].transform.localScale = Vector3.one;
             HeroDamageLabel[i].SetActive(false);
         }
-        Vector3 a = HeroArcher.transform.position;
+        Vector3 heroPosition = HeroArcher.transform.position;
     //하트아이콘 힐링이펙트        
         for(int i = 0; i < 2; i++)
         {        
             Healeffect[i] = Instantiate(Resources.Load("Effects/healEffect")) as GameObject;
             Healeffect[i].transform.parent = panel.transform;
-            Healeffect[i].transform.position = a;
+            Healeffect[i].transform.position = heroPosition;
             Healeffect[i].SetActive(false);
         }                
         for(int i = 0; i < 5; i++)
         {       
             LevelUpEffect[i] = Instantiate(Resources.Load("Effects/lv_up")) as GameObject;
             LevelUpEffect[i].transform.parent = panel.transform;
-            LevelUpEffect[i].transform.position = a;
+            LevelUpEffect[i].transform.position = heroPosition;
             LevelUpEffect[i].SetActive(false);
         }        
         for(int i = 0; i < 30; i++)
@@ -691,32 +691,32 @@ public class GameManager : MonoBehaviour {
     
         powerupeffect = Instantiate(Resources.Load("Effects/PowerUpEffect")) as GameObject;
         powerupeffect.transform.parent = panel.transform;
-        powerupeffect.transform.position = new Vector3(a.x,powerupeffect.transform.position.y,a.z);
+        powerupeffect.transform.position = new Vector3(heroPosition.x,powerupeffect.transform.position.y,heroPosition.z);
         powerupeffect.SetActive(false);
 
         speedupeffect = Instantiate(Resources.Load("Effects/SpeedUpEffect")) as GameObject;
         speedupeffect.transform.parent = panel.transform;
-        speedupeffect.transform.position = new Vector3(a.x,speedupeffect.transform.position.y,a.z);
+        speedupeffect.transform.position = new Vector3(heroPosition.x,speedupeffect.transform.position.y,heroPosition.z);
         speedupeffect.SetActive(false);
 
         goldupeffect = Instantiate(Resources.Load("Effects/GoldUpEffect")) as GameObject;
         goldupeffect.transform.parent = panel.transform;
-        goldupeffect.transform.position = new Vector3(a.x,goldupeffect.transform.position.y,a.z);       
+        goldupeffect.transform.position = new Vector3(heroPosition.x,goldupeffect.transform.position.y,heroPosition.z);       
         goldupeffect.SetActive(false);
 
         defenseupeffect = Instantiate(Resources.Load("Effects/defenseupeffect")) as GameObject;
         defenseupeffect.transform.parent = panel.transform;
-        defenseupeffect.transform.position = new Vector3(a.x,defenseupeffect.transform.position.y,a.z);
+        defenseupeffect.transform.position = new Vector3(heroPosition.x,defenseupeffect.transform.position.y,heroPosition.z);
         defenseupeffect.SetActive(false);
 
         powerupeffectStart = Instantiate(Resources.Load("Effects/PowerUp_start")) as GameObject;
         powerupeffectStart.transform.parent = panel.transform;
-        powerupeffectStart.transform.position = a;
+        powerupeffectStart.transform.position = heroPosition;
         powerupeffectStart.SetActive(false);
         
         speedupeffectStart = Instantiate(Resources.Load("Effects/SpeedUp_start")) as GameObject;
         speedupeffectStart.transform.parent = panel.transform;
-        speedupeffectStart.transform.position = a;
+        speedupeffectStart.transform.position = heroPosition;
         speedupeffectStart.SetActive(false);
 
 
@@ -726,7 +726,7 @@ public class GameManager : MonoBehaviour {
    
         defenseupeffectStart = Instantiate(Resources.Load("Effects/DefenseUp_start")) as GameObject;
         defenseupeffectStart.transform.parent = panel.transform;
-        defenseupeffectStart.transform.position = a;
+        defenseupeffectStart.transform.position = heroPosition;
         defenseupeffectStart.SetActive(false);
 
 
@@ -734,7 +734,7 @@ public class GameManager : MonoBehaviour {
         {
             lightningeffect[i] = Instantiate(Resources.Load("Effects/lightning")) as GameObject;
             lightningeffect[i].transform.parent = panel.transform;
-            lightningeffect[i].transform.position = a;
+            lightningeffect[i].transform.position = heroPosition;
             lightningeffect[i].SetActive(false);
         }         
         
@@ -833,29 +833,29 @@ public class GameManager : MonoBehaviour {
         {
         // On a loaded game, the first treasure attack and HP values found are subtracted from the
         // saved AddAttackPower and AddHp. This must run before AddState below.
-        float a = 0;
+        float treasureAttackPower = 0;
         for(int i = 0; i < 16; i++)
         {
            if(treasureslotscripts[i].Treasures[0].TreasureAddAttackpower > 0)
             {
-                a = treasureslotscripts[i].Treasures[0].TreasureAddAttackpower;
+                treasureAttackPower = treasureslotscripts[i].Treasures[0].TreasureAddAttackpower;
                 break;
             }                
         }
 
 
-        AddAttackPower -= a;
+        AddAttackPower -= treasureAttackPower;
 
-        float b = 0;
+        float treasureHp = 0;
         for(int i = 0; i < 16; i++)
         {
            if(treasureslotscripts[i].Treasures[0].TreasureAddHp > 0)
             {
-                b = treasureslotscripts[i].Treasures[0].TreasureAddHp;
+                treasureHp = treasureslotscripts[i].Treasures[0].TreasureAddHp;
                 break;
             }                
         }
-        AddHp -= b;
+        AddHp -= treasureHp;
 
     }
         // Skill state must be refreshed before AddState, because the stat totals read skill values
@@ -1422,12 +1422,12 @@ public class GameManager : MonoBehaviour {
     {
         // Maps the hero's world position through the main camera into the UI camera's space, a
         // little above the hero.
-        Vector3 pos1 = Camera.main.WorldToScreenPoint(HeroArcher.transform.position);
-        Vector3 pos2 = UICamera.mainCamera.ScreenToWorldPoint(pos1);
-        pos2.z = 0;    
-        pos2.y += 0.2f;
+        Vector3 screenpos = Camera.main.WorldToScreenPoint(HeroArcher.transform.position);
+        Vector3 newposition = UICamera.mainCamera.ScreenToWorldPoint(screenpos);
+        newposition.z = 0;    
+        newposition.y += 0.2f;
         
-        return pos2;
+        return newposition;
     }
         
     void HPMPHealling(GameObject go, UILabel label, float value)
@@ -1736,7 +1736,7 @@ public class GameManager : MonoBehaviour {
             PlayTime += Time.deltaTime;
             goldtime += Time.deltaTime;
 
-            int achievemenchakck = 0;
+            int achievementcheck = 0;
             // The store mark lights if any of the first 12 achievements below level 21 has reached
             // its target count.
             for(int i = 0; i < 12; i++)
@@ -1745,13 +1745,13 @@ public class GameManager : MonoBehaviour {
                 {
                     if(achievementclass.achievements[i].AchievementValue <= achievementclass.achievementCount[i])
                     {        
-                        achievemenchakck = 1;
+                        achievementcheck = 1;
                         break;
                     }
                 }
             }
 
-            if(achievemenchakck == 1)
+            if(achievementcheck == 1)
             {
                 StoreMenuMark.SetActive(true);
             }else
@@ -2061,7 +2061,7 @@ public class GameManager : MonoBehaviour {
     }
     public void halidomiconOnStart(float cnt)
     {
-        StartCoroutine(HalicomIconOn(cnt));
+        StartCoroutine(HalidomIconOn(cnt));
     }
     int goldcnt;
     int gemcnt;
@@ -2158,15 +2158,15 @@ public class GameManager : MonoBehaviour {
         if(cnt > 30)
         {
         float remain = cnt % 5;
-        float count2 = cnt-remain;
+        float undivided = cnt-remain;
 
-        float remain2 = 0;
+        float baseReward = 0;
 
         for(int i = 0; i < cnt; i++)
         { 
-            count2 -= 5;
-            remain2++;
-            if(count2 == 0)
+            undivided -= 5;
+            baseReward++;
+            if(undivided == 0)
             {
                 break;
             }
@@ -2174,14 +2174,14 @@ public class GameManager : MonoBehaviour {
         for(int i = 0; i < remain; i++)
         {
             AddGemReward[i].SetActive(true);
-            AddGemReward[i].GetComponent<RewardIconMovement>().reward = remain2+1;
+            AddGemReward[i].GetComponent<RewardIconMovement>().reward = baseReward+1;
             yield return new WaitForSeconds(0.001f);
         }
         
         for(int i = (int)remain; i < 30; i++)
         {
             AddGemReward[i].SetActive(true);
-            AddGemReward[i].GetComponent<RewardIconMovement>().reward = remain2;
+            AddGemReward[i].GetComponent<RewardIconMovement>().reward = baseReward;
             yield return new WaitForSeconds(0.001f);
         }
         }else
@@ -2208,25 +2208,25 @@ public class GameManager : MonoBehaviour {
         /// <summary>
         /// Spreads a total reward of cnt over at most limit icons from obj. Icons that are already
         /// active are skipped, but the loop still waits for each one. Example: cnt 65 with limit 30
-        /// gives remain 5 and remain2 2, so the first 5 icons carry 3 each and the other 25 carry 2
-        /// each, for 15 + 50 = 65 in all.
+        /// gives remain 5 and baseReward 2, so the first 5 icons carry 3 each and the other 25
+        /// carry 2 each, for 15 + 50 = 65 in all.
         /// </summary>
         IEnumerator RewardIconOn(float cnt,int limit,GameObject[] obj)
         {        
             if(cnt > limit)
             {
                 float remain = cnt % limit;
-                float count2 = cnt-remain;
+                float undivided = cnt-remain;
         
-                float remain2 = 0;
+                float baseReward = 0;
         
                 // Counts how many whole groups of limit fit into cnt minus its remainder. That
                 // count becomes the base value carried by each icon.
                 for(int i = 0; i < cnt; i++)
                 { 
-                    count2 -= limit;
-                    remain2++;
-                    if(count2 == 0)
+                    undivided -= limit;
+                    baseReward++;
+                    if(undivided == 0)
                     {
                         break;
                     }
@@ -2236,7 +2236,7 @@ public class GameManager : MonoBehaviour {
                     if(obj[i].activeSelf == false)
                     {    
                         obj[i].SetActive(true);
-                        obj[i].GetComponent<RewardIconMovement>().reward = remain2+1;
+                        obj[i].GetComponent<RewardIconMovement>().reward = baseReward+1;
                     }
                       yield return new WaitForSeconds(0.001f);
                 }
@@ -2246,7 +2246,7 @@ public class GameManager : MonoBehaviour {
                     if(obj[i].activeSelf == false)
                     {    
                         obj[i].SetActive(true);
-                        obj[i].GetComponent<RewardIconMovement>().reward = remain2;
+                        obj[i].GetComponent<RewardIconMovement>().reward = baseReward;
                     }
                          yield return new WaitForSeconds(0.001f);
                 }
@@ -2273,24 +2273,24 @@ public class GameManager : MonoBehaviour {
 
         /// <summary>
         /// Same split as RewardIconOn with a fixed width of 16 halidom icons, after a half-second
-        /// delay. Example: cnt 40 gives remain 8 and remain2 2, so 8 icons carry 3 and 8 carry 2,
-        /// which is 40.
+        /// delay. Example: cnt 40 gives remain 8 and baseReward 2, so 8 icons carry 3 and 8 carry
+        /// 2, which is 40.
         /// </summary>
-        IEnumerator HalicomIconOn(float cnt)
+        IEnumerator HalidomIconOn(float cnt)
         {
           yield return new WaitForSeconds(0.5f);
            if(cnt > 16)
             {
                 float remain = cnt % 16;
-                float count2 = cnt-remain;
+                float undivided = cnt-remain;
         
-                float remain2 = 0;
+                float baseReward = 0;
         
                 for(int i = 0; i < cnt; i++)
                 { 
-                    count2 -= 16;
-                    remain2++;
-                    if(count2 == 0)
+                    undivided -= 16;
+                    baseReward++;
+                    if(undivided == 0)
                     {
                         break;
                     }
@@ -2298,14 +2298,14 @@ public class GameManager : MonoBehaviour {
                 for(int i = 0; i < remain; i++)
                 {
                     AddHalidomReward[i].SetActive(true);
-                    AddHalidomReward[i].GetComponent<RewardIconMovement>().reward = remain2+1;
+                    AddHalidomReward[i].GetComponent<RewardIconMovement>().reward = baseReward+1;
                     yield return new WaitForSeconds(0.001f);
                 }
                 
                 for(int i = (int)remain; i < 16; i++)
                 {
                     AddHalidomReward[i].SetActive(true);
-                    AddHalidomReward[i].GetComponent<RewardIconMovement>().reward = remain2;
+                    AddHalidomReward[i].GetComponent<RewardIconMovement>().reward = baseReward;
                     yield return new WaitForSeconds(0.001f);
                 }
 

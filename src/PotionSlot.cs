@@ -302,8 +302,8 @@ public class PotionSlot : MonoBehaviour {
 		if(Hero == null) {
 			Hero  = GameObject.Find ("Hero_Archer(Clone)");
 		}
-		Vector3 clickPoint = Camera.main.WorldToScreenPoint (Hero.transform.position);
-		Vector3 targetpoint = UICamera.mainCamera.ScreenToWorldPoint(clickPoint);
+		Vector3 screenpos = Camera.main.WorldToScreenPoint (Hero.transform.position);
+		Vector3 targetpoint = UICamera.mainCamera.ScreenToWorldPoint(screenpos);
 		// The hero's world position is converted through screen space into the NGUI camera's world
 		// space. z is reset so the label stays on the UI plane, and y is raised slightly so the
 		// label sits above the hero.
