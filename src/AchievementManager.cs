@@ -139,7 +139,7 @@ public class AchievementManager : MonoBehaviour
 					}
 				}
 
-			int num=0;
+			int completecount=0;
 
 		// Counts tiers ready to claim: below the level-21 cap and with progress at or above the
 		// target.
@@ -149,12 +149,12 @@ public class AchievementManager : MonoBehaviour
 			  {
 				if(achievements[i].AchievementValue <= achievementCount[i])
 				{
-					num++;
+					completecount++;
 				}
 			}
 		}
 
-			Completevalue.text = languageclass.Completingachievements + " : "  + num.ToString();
+			Completevalue.text = languageclass.Completingachievements + " : "  + completecount.ToString();
 				
 
 		}

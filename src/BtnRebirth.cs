@@ -56,9 +56,9 @@ public class BtnRebirth : MonoBehaviour {
 					TweenAlpha.Begin(gameclass.BGTitle, 0.5f, 1);
 					
 					// Assumes Arrow holds at least five entries.
-					for(int num = 0; num < 5; num++)
+					for(int i = 0; i < 5; i++)
 					{
-						gameclass.Arrow[num].SetActive(false);
+						gameclass.Arrow[i].SetActive(false);
 					}
 					
 					gameclass.HeroRebrith();

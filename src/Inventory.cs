@@ -32,10 +32,10 @@ public class Inventory : MonoBehaviour {
 	UILabel itemnameLabel;
 	UISprite itemIcon;
 
+	public PotionSlot[] potionslot = new PotionSlot[3];
 	/// <summary>
 	/// Sized to 60 to match Slots; index i in both arrays refers to the same slot.
 	/// </summary>
-	public PotionSlot[] potionslot = new PotionSlot[3];
 	public SlotScripts[] slotScrips = new SlotScripts[60];
 	
 	private LanguageManager languageclass;
@@ -197,189 +197,189 @@ public class Inventory : MonoBehaviour {
 	
 	//아이템 습득후 UI
 	string itemnamechecked(int itemid){
-		string KrStr = String.Empty;
+		string itemName = String.Empty;
 
 		if(itemid == 100){
-			KrStr = languageclass.Leather;
+			itemName = languageclass.Leather;
 		}
 		if(itemid == 101){
-			KrStr = languageclass.Leatherbelts;
+			itemName = languageclass.Leatherbelts;
 		}
 		if(itemid == 102){
-			KrStr = languageclass.Leathergloves;
+			itemName = languageclass.Leathergloves;
 		}
 		if(itemid == 103){
-			KrStr = languageclass.LeatherBoots;
+			itemName = languageclass.LeatherBoots;
 		}
 		if(itemid == 104){
-			KrStr = languageclass.Woodenbow;
+			itemName = languageclass.Woodenbow;
 		}
 		if(itemid == 105){
-			KrStr = languageclass.RedPotionS;
+			itemName = languageclass.RedPotionS;
 		}
 		if(itemid == 106){
-			KrStr = languageclass.Bookresidency;
+			itemName = languageclass.Bookresidency;
 		}
 		if(itemid == 107){
-			KrStr = languageclass.Magicwand;
+			itemName = languageclass.Magicwand;
 		}
 		if(itemid == 108){
-			KrStr = languageclass.SteelArmor;
+			itemName = languageclass.SteelArmor;
 		}
 		if(itemid == 109){
-			KrStr = languageclass.MagicCloak;
+			itemName = languageclass.MagicCloak;
 		}
 		if(itemid == 110){
-			KrStr = languageclass.Steelbelts;
+			itemName = languageclass.Steelbelts;
 		}
 		if(itemid == 111){
-			KrStr = languageclass.SteelGloves;
+			itemName = languageclass.SteelGloves;
 		}
 		if(itemid == 112){
-			KrStr = languageclass.SteelBoots;
+			itemName = languageclass.SteelBoots;
 		}
 		if(itemid == 113){
-			KrStr = languageclass.MagicBow;
+			itemName = languageclass.MagicBow;
 		}
 		if(itemid == 114){
-			KrStr = languageclass.SteelSword;
+			itemName = languageclass.SteelSword;
 		}
 		if(itemid == 115){
-			KrStr = languageclass.BluePotionS;
+			itemName = languageclass.BluePotionS;
 		}
 		if(itemid == 116){
-			KrStr = languageclass.TitanArmor;
+			itemName = languageclass.TitanArmor;
 		}
 		if(itemid == 117){
-			KrStr = languageclass.TitanCloak;
+			itemName = languageclass.TitanCloak;
 		}
 		if(itemid == 118){
-			KrStr = languageclass.Mentaltrainingbooks;
+			itemName = languageclass.Mentaltrainingbooks;
 		}
 		if(itemid == 119){
-			KrStr = languageclass.TitanStick;
+			itemName = languageclass.TitanStick;
 		}
 		if(itemid == 120){
-			KrStr = languageclass.TitanHelmet;
+			itemName = languageclass.TitanHelmet;
 		}
 		if(itemid == 121){
-			KrStr = languageclass.TitanBelt;
+			itemName = languageclass.TitanBelt;
 		}
 		if(itemid == 122){
-			KrStr = languageclass.TitanGloves;
+			itemName = languageclass.TitanGloves;
 		}
 		if(itemid == 123){
-			KrStr = languageclass.TitanBoots;
+			itemName = languageclass.TitanBoots;
 		}
 		if(itemid == 124){
-			KrStr = languageclass.Titanicbow;
+			itemName = languageclass.Titanicbow;
 		}
 		if(itemid == 125){
-			KrStr = languageclass.MagicSword;
+			itemName = languageclass.MagicSword;
 		}
 		if(itemid == 126){
-			KrStr = languageclass.PurplePotionS;
+			itemName = languageclass.PurplePotionS;
 		}
 		if(itemid == 127){
-			KrStr = languageclass.RedPotionM;
+			itemName = languageclass.RedPotionM;
 		}
 		if(itemid == 128){
-			KrStr = languageclass.AdamantiumArmor;
+			itemName = languageclass.AdamantiumArmor;
 		}
 		if(itemid == 129){
-			KrStr = languageclass.PurplePotionM;
+			itemName = languageclass.PurplePotionM;
 		}
 		if(itemid == 130){
-			KrStr = languageclass.AdamantiumCloak;
+			itemName = languageclass.AdamantiumCloak;
 		}
 		if(itemid == 131){
-			KrStr = languageclass.BookofWisdom;
+			itemName = languageclass.BookofWisdom;
 		}
 		if(itemid == 132){
-			KrStr = languageclass.AdamantiumWand;
+			itemName = languageclass.AdamantiumWand;
 		}
 		if(itemid == 133){
-			KrStr = languageclass.AdamantiumHelmet;
+			itemName = languageclass.AdamantiumHelmet;
 		}
 		if(itemid == 134){
-			KrStr = languageclass.AdamantiumBelt;
+			itemName = languageclass.AdamantiumBelt;
 		}
 		if(itemid == 135){
-			KrStr = languageclass.AdamantiumGloves;
+			itemName = languageclass.AdamantiumGloves;
 		}
 		if(itemid == 136){
-			KrStr = languageclass.AdamantiumBoots;
+			itemName = languageclass.AdamantiumBoots;
 		}
 		if(itemid == 137){
-			KrStr = languageclass.AdamantiumBow;
+			itemName = languageclass.AdamantiumBow;
 		}
 		if(itemid == 138){
-			KrStr = languageclass.TitanSword;
+			itemName = languageclass.TitanSword;
 		}
 		if(itemid == 139){
-			KrStr = languageclass.BluePotionM;
+			itemName = languageclass.BluePotionM;
 		}
 		if(itemid == 140){
-			KrStr = languageclass.OrichalcumArmor;
+			itemName = languageclass.OrichalcumArmor;
 		}
 		if(itemid == 141){
-			KrStr = languageclass.OrichalcumCloak;
+			itemName = languageclass.OrichalcumCloak;
 		}
 		if(itemid == 142){
-			KrStr = languageclass.BookofDragons;
+			itemName = languageclass.BookofDragons;
 		}
 		if(itemid == 143){
-			KrStr = languageclass.OrichalcumWand;
+			itemName = languageclass.OrichalcumWand;
 		}
 		if(itemid == 144){
-			KrStr = languageclass.OrichalcumHelmet;
+			itemName = languageclass.OrichalcumHelmet;
 		}
 		if(itemid == 145){
-			KrStr = languageclass.OrichalcumBelt;
+			itemName = languageclass.OrichalcumBelt;
 		}
 		if(itemid == 146){
-			KrStr = languageclass.OrichalcumGloves;
+			itemName = languageclass.OrichalcumGloves;
 		}
 		if(itemid == 147){
-			KrStr = languageclass.OrichalcumBoots;
+			itemName = languageclass.OrichalcumBoots;
 		}
 		if(itemid == 148){
-			KrStr = languageclass.OrichalcumBow;
+			itemName = languageclass.OrichalcumBow;
 		}
 		if(itemid == 149){
-			KrStr = languageclass.AdamantiumSword;
+			itemName = languageclass.AdamantiumSword;
 		}
 		if(itemid == 150){
-			KrStr = languageclass.RedPotionB;
+			itemName = languageclass.RedPotionB;
 		}
 		if(itemid == 151){
-			KrStr = languageclass.BluePotionB;
+			itemName = languageclass.BluePotionB;
 		}
 		if(itemid == 152){
-			KrStr = languageclass.DragonArmor;
+			itemName = languageclass.DragonArmor;
 		}
 		if(itemid == 153){
-			KrStr = languageclass.PendantofDragon;
+			itemName = languageclass.PendantofDragon;
 		}
 		if(itemid == 154){
-			KrStr = languageclass.DragonHelmet;
+			itemName = languageclass.DragonHelmet;
 		}
 		if(itemid == 155){
-			KrStr = languageclass.OrichalcumSword;
+			itemName = languageclass.OrichalcumSword;
 		}
 		if(itemid == 156){
-			KrStr = languageclass.DragonWand;
+			itemName = languageclass.DragonWand;
 		}
 		if(itemid == 157){
-			KrStr = languageclass.DragonBow;
+			itemName = languageclass.DragonBow;
 		}
 		if(itemid == 158){
-			KrStr = languageclass.DragonSword;
+			itemName = languageclass.DragonSword;
 		}
 		if(itemid == 159){
-			KrStr = languageclass.PurplePotionB;
+			itemName = languageclass.PurplePotionB;
 		}
-		return KrStr;
+		return itemName;
 	}
 	/// <summary>
 	/// Each entry's ID must equal 100 plus its position in Items. Inserting or reordering entries

@@ -4,12 +4,12 @@ public class InventoryFullLabel : MonoBehaviour {
 
 	private float time;
 	private float lifetime = 1.5f;
-	private float lifetime2 = 2.3f;
-	private bool alpha = true;
+	private float hidetime = 2.3f;
+	private bool fadepending = true;
 	// Use this for initialization
 	void OnEnable () 
 	{
-		alpha = true;
+		fadepending = true;
 		TweenAlpha.Begin(this.gameObject, 0f, 1f);
 		time = 0;
 	}
@@ -21,13 +21,13 @@ public class InventoryFullLabel : MonoBehaviour {
 		
 		// The flag makes the fade-out start only once; the label is fully visible for 1.5 s, then
 		// fades over 0.8 s and is hidden at 2.3 s.
-		if(time > lifetime && alpha)
+		if(time > lifetime && fadepending)
 		{
-			alpha = false;
+			fadepending = false;
 			TweenAlpha.Begin(this.gameObject, 0.8f, 0f);
 		}
 
-		if(time > lifetime2)
+		if(time > hidetime)
 		{
 			this.gameObject.SetActive(false);
 		}

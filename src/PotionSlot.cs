@@ -46,7 +46,7 @@ public class PotionSlot : MonoBehaviour {
     private float itemcourhp;
 	private float itemcourmp;
 	private float itemspeed;
-	private float postionDurationTime;
+	private float addDurationTime;
 	private float curehp;
 	private float curemp;
 	/////Btn Press
@@ -159,11 +159,11 @@ public class PotionSlot : MonoBehaviour {
 			}
 	 	}	
 		/// 보라 색 포션 지속 시간 증감 
-		postionDurationTime = 0;
+		addDurationTime = 0;
 		// Only the first treasure with a nonzero value counts, so treasures never stack.
 		for(int i = 0; i < 16; i ++) {
 			if(treasureinventory.treasureSlotScripts[i].Treasures[0].TreasurePurplepotionUp != 0) {
-					postionDurationTime = treasureinventory.treasureSlotScripts[i].Treasures[0].TreasurePurplepotionUp;
+					addDurationTime = treasureinventory.treasureSlotScripts[i].Treasures[0].TreasurePurplepotionUp;
 					break;
 			}		
 		 }
@@ -245,12 +245,12 @@ public class PotionSlot : MonoBehaviour {
 			 gameClass.defenseupeffect.SetActive(true);
 			}
 			////////////////////		
-			PotionDurationTime = (Items[0].itemDurationTime + postionDurationTime);
+			PotionDurationTime = (Items[0].itemDurationTime + addDurationTime);
 			attackspeedBool = true;
 			// attackspeed is public and reset to 0 when the duration ends.
 			attackspeed = (Items[0].itemAttackspeed + itemspeed);	
 			///// 버프 붙이기  (itemName, DurationTime)
-	        bufficonOn(Items[0].itemIcon, Items[0].itemDurationTime + postionDurationTime);	
+	        bufficonOn(Items[0].itemIcon, Items[0].itemDurationTime + addDurationTime);	
 			}
 		}
 	}
@@ -351,7 +351,7 @@ public class PotionSlot : MonoBehaviour {
 			 } else if(potionslotnumber == 3) {
 				 tooltipOn(Items[0], languageclass.PurplePotion, languageclass.IncreasedAttackSpeed, languageclass.attackspeed, 
 				         Items[0].itemAttackspeed + itemspeed, 
-				         Items[0].itemCoolTime, (Items[0].itemDurationTime + postionDurationTime));
+				         Items[0].itemCoolTime, (Items[0].itemDurationTime + addDurationTime));
 			  }
 		}
 	 } else {

@@ -22,10 +22,10 @@ public class RewardIconMovement : MonoBehaviour {
 	float y;
 	float speed = 15f;
 	Vector3 start;
-	Vector3 pos2;
+	Vector3 endPos;
 	Vector3 pos1;
-	float c;
-	float d;
+	float divisor;
+	float divisorstep;
 	bool xbool = true;
 	bool ybool = true;
 
@@ -38,8 +38,8 @@ public class RewardIconMovement : MonoBehaviour {
 		xbool = true;
 		ybool = true;
 		speed = 15f;
-		c = 150f;
-		d = 1f;
+		divisor = 150f;
+		divisorstep = 1f;
 		gameObject.transform.localPosition = StartPos;
 		// Random start offset from the target. The int overload of Random.Range excludes MaxX and
 		// MaxY.
@@ -51,25 +51,25 @@ public class RewardIconMovement : MonoBehaviour {
 		}
 		achievementclass = GameObject.Find("AchievementManager").GetComponent<AchievementManager>();
 		EndIconPos = GameObject.FindGameObjectWithTag(endPosName);
-		pos2 = EndIconPos.transform.localPosition;
+		endPos = EndIconPos.transform.localPosition;
 	}
 
 	/// <summary>
-	/// c falls by a growing step (d is 1.5, 2, 2.5...) and is floored at 0. The offsets shrink by
-	/// x/c each frame and snap to 0 once below 10, which curves the path. A negative offset is
-	/// zeroed on the first frame.
+	/// divisor falls by a growing step (divisorstep is 1.5, 2, 2.5...) and is floored at 0. The
+	/// offsets shrink by x/divisor each frame and snap to 0 once below 10, which curves the path. A
+	/// negative offset is zeroed on the first frame.
 	/// </summary>
 	void Update () {
-		d += 0.5f;
-		c -= d;
-		if(c < 0f){
-			c = 0;
+		divisorstep += 0.5f;
+		divisor -= divisorstep;
+		if(divisor < 0f){
+			divisor = 0;
 		}
 		// speed rises by 0.3 each frame, so every frame covers more distance.
 		speed += 0.3f;
 		if(xbool)
 		{
-			x -= x/c;
+			x -= x/divisor;
 			if(x < 10){
 				x = 0;
 				xbool = false;
@@ -77,7 +77,7 @@ public class RewardIconMovement : MonoBehaviour {
 		}
 		if(ybool)
 		{
-			y -= y/c;
+			y -= y/divisor;
 			if(y < 10){
 				y = 0;
 				ybool = false;
@@ -85,20 +85,20 @@ public class RewardIconMovement : MonoBehaviour {
 		}
 		if(endPosName == "Gem" || endPosName == "Gold" || endPosName == "Halidom")
 		{
-			gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(pos2.x-x , pos2.y-y, pos2.z), speed);
+			gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(endPos.x-x , endPos.y-y, endPos.z), speed);
 		}
 		else if(endPosName == "Heart")
 		{
-			gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(pos2.x-x , pos2.y + y, pos2.z), speed);
+			gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(endPos.x-x , endPos.y + y, endPos.z), speed);
 		}
 		else
 		{
-			gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(pos2.x-x , pos2.y + y, pos2.z), speed);
+			gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(endPos.x-x , endPos.y + y, endPos.z), speed);
 		}
 
-		// Arrival needs exact equality with pos2. This can only happen once both offsets are 0,
+		// Arrival needs exact equality with endPos. This can only happen once both offsets are 0,
 		// which lets MoveTowards land on the target itself.
-		if(gameObject.transform.localPosition == pos2)
+		if(gameObject.transform.localPosition == endPos)
 		{
 			if(endPosName == "Gem"){
 				gameclass.HaveGem += reward;
